@@ -288,11 +288,6 @@ namespace Telririx.Common.CnaClassLibrary
 			}
 		}
         /// <summary>
-        /// This fires on every assignment, whether or not the value changed.
-        /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        /// <summary>
         /// This does nothing when no handler is attached.
         /// </summary>
         private void NotifyChanged(string property)

@@ -168,7 +168,7 @@ namespace Telririx.Common.CnaClassLibrary
         /// diagnosis, versions, serials, hours and auto-setup status, are rebuilt at runtime.
         /// </summary>
         [XmlElement]
-        public Telririx.Common.CHU.CHU_BloadCastFormatType BroadcastFormat
+        public CHU_BloadCastFormatType BroadcastFormat
         {
             get
             {

@@ -14,7 +14,7 @@ namespace Telririx.Common.CnaClassLibrary
         {
             // The cast gives the null a delegate type, so the call binds to the delegate-typed
             // parameter and the update callback is removed.
-            set_update_callback( (CnaProcDelegate)null );
+            set_update_callback( (UpdateCallBackCnaProc)null );
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Telririx.Common.CnaClassLibrary
         {
             // The cast gives the null a delegate type, so the call binds to the capture-callback
             // parameter.
-            set_capt_callback( (CnaCaptProcDelegate)null );
+            set_capt_callback( (CaptCallBackCnaProc)null );
         }
 
         public bool IsChuExist()

@@ -159,14 +159,6 @@ namespace Telririx.Common.CnaClassLibrary
         private DispatcherTimer m_cameraScanTimer;
         private bool m_rcpa_all_on;
 
-        //コールバック関数のデリゲート型定義
-        private delegate void UpdateCallBackCnaProc(int arg, byte[] buf);
-        /// <summary>
-        /// Takes no arguments and returns nothing. A native side that passes arguments to it would
-        /// break the match this delegate assumes.
-        /// </summary>
-        private delegate void CaptCallBackCnaProc();
-
         //コールバック関数登録時に使用するデリゲート変数
         private static UpdateCallBackCnaProc m_updateCallbackCnaProc;
         /// <summary>
