@@ -715,22 +715,22 @@ namespace Telririx.Common.CnaClassLibrary
         /// The level is a signed 16-bit value, and mod is passed as its integer value. The other
         /// black, white, flare, detail and skin detail level senders follow the same form.
         /// </summary>
-        public bool SendBlackRCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendBlackRCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_black_R_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendBlackGCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendBlackGCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_black_G_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendBlackBCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendBlackBCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_black_B_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendBlackMasterCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendBlackMasterCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_black_master_com( all, (int)mod, data, com, gall );
         }
@@ -921,7 +921,7 @@ namespace Telririx.Common.CnaClassLibrary
             return send_detail_panel_clear_com();
         }
 
-        public bool SendSkindetail1LevelCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendSkindetail1LevelCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_skindetail1_level_com( all, (int)mod, data, com, gall );
         }
@@ -936,7 +936,7 @@ namespace Telririx.Common.CnaClassLibrary
             return send_skindetail3_level_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendSkindetail1PhaseCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendSkindetail1PhaseCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_skindetail1_phase_com( all, (int)mod, data, com, gall );
         }
@@ -951,7 +951,7 @@ namespace Telririx.Common.CnaClassLibrary
             return send_skindetail3_phase_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendSkindetail1WidthCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendSkindetail1WidthCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_skindetail1_width_com( all, (int)mod, data, com, gall );
         }
@@ -966,7 +966,7 @@ namespace Telririx.Common.CnaClassLibrary
             return send_skindetail3_width_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendSkindetail1SaturationCom( bool all, CommandModifier mod, short data, byte[] com, bool gall = true )
+        public bool SendSkindetail1SaturationCom( bool all, CommandModifier mod, short data, byte[] com = null, bool gall = true )
         {
             return send_skindetail1_saturation_com( all, (int)mod, data, com, gall );
         }
@@ -981,7 +981,7 @@ namespace Telririx.Common.CnaClassLibrary
             return send_skindetail3_saturation_com( all, (int)mod, data, com, gall );
         }
 
-        public bool SendSkindetail1AutoHueChCom( bool all, AutoSetupStatus stat, byte[] com, bool gall = true )
+        public bool SendSkindetail1AutoHueChCom( bool all, AutoSetupStatus stat, byte[] com = null, bool gall = true )
         {
             return send_skindetail1_auto_hue_ch_com( all, (byte)stat, com, gall );
         }

@@ -29,7 +29,7 @@ namespace Telririx.Common.CnaClassLibrary
 		//
 		//	[ガンマ・ブラックガンマ・ニーポイントと共通のstep]
 		//
-        public bool SendGammaStepCom(bool all, CommandModifier mod, byte data, byte[] com, bool gall = true)
+        public bool SendGammaStepCom(bool all, CommandModifier mod, byte data, byte[] com = null, bool gall = true)
         {
             // The gamma step is shared with black gamma and knee point, so a change here affects
             // all three groups.
@@ -38,20 +38,20 @@ namespace Telririx.Common.CnaClassLibrary
 		//
 		//	[ガンマ・ブラックガンマ・ニーポイントと共通のR_off]
 		//
-        public bool SendGammaRCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendGammaRCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             // The gamma R offset command is shared with black gamma and knee point.
             return send_gamma_R_com(all, (int)mod, data, com, gall);
         }
-        public bool SendGammaGCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendGammaGCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_gamma_G_com(all, (int)mod, data, com, gall);
         }
-        public bool SendGammaBCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendGammaBCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_gamma_B_com(all, (int)mod, data, com, gall);
         }
-        public bool SendGammaMasterCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendGammaMasterCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_gamma_master_com(all, (int)mod, data, com, gall);
         }
@@ -75,19 +75,19 @@ namespace Telririx.Common.CnaClassLibrary
 
 		//	[step、get_com_packing: data, com, gallは共通関数を共有する。]
 
-	    public bool SendBlackgammaRCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+	    public bool SendBlackgammaRCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_blackgamma_R_com(all, (int)mod, data, com, gall);
         }
-        public bool SendBlackgammaGCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendBlackgammaGCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_blackgamma_G_com(all, (int)mod, data, com, gall);
         }
-        public bool SendBlackgammaBCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendBlackgammaBCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_blackgamma_B_com(all, (int)mod, data, com, gall);
         }
-        public bool SendBlackgammaMasterCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendBlackgammaMasterCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_blackgamma_master_com(all, (int)mod, data, com, gall);
         }
@@ -296,7 +296,7 @@ namespace Telririx.Common.CnaClassLibrary
         {
             return send_CCU_saturation_com(all, (int)mod, data, com, gall);
         }
-        public bool SendChuSaturationCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendChuSaturationCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_CHU_saturation_com(all, (int)mod, data, com, gall);
         }
@@ -406,6 +406,45 @@ namespace Telririx.Common.CnaClassLibrary
         }
 
 
+        public bool SendAdaptiveMatrixCom(bool all, CommandModifier mod, bool on_off, bool gall = true)
+        {
+            return send_adaptive_matrix_com(all, (int)mod, on_off, gall);
+        }
+
+        public bool SendSDDetailOnCom(bool all, CommandModifier mod, bool on_off, bool gall = true)
+        {
+            return send_SD_detail_on_com(all, (int)mod, on_off, gall);
+        }
+        public bool SendSDDetailLevelCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        {
+            return send_SD_detail_level_com(all, (int)mod, data, com, gall);
+        }
+        public bool SendSDDetailLimiterCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        {
+            return send_SD_detail_limiter_com(all, (int)mod, data, com, gall);
+        }
+        public bool SendSDDetailCrispeningCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        {
+            return send_SD_detail_Crispening_com(all, (int)mod, data, com, gall);
+        }
+        public bool SendSDDetailLevelDependCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        {
+            return send_SD_detail_level_depend_com(all, (int)mod, data, com, gall);
+        }
+
+        public bool SendPreviewOnCom(CommandModifier mod, bool on_off, byte[] com)
+        {
+            return send_preview_on_com((int)mod, on_off, com);
+        }
+        public bool SendCharacterOnCom(CommandModifier mod, bool on_off, byte[] com)
+        {
+            return send_character_on_com((int)mod, on_off, com);
+        }
+        public bool SendCharacterDisplayPageCom(bool all, CommandModifier mod, byte data, byte[] com, bool gall = true)
+        {
+            return send_character_display_page_com(all, (int)mod, data, com, gall);
+        }
+
         public bool SetAllOn()
         {
             // This flips the flag and returns the new state, so two calls restore the original
@@ -495,12 +534,12 @@ namespace Telririx.Common.CnaClassLibrary
         }
 	
 	
-        public bool SendGainMasterDbCom(bool all, CommandModifier mod, Int16 data, byte[] com, bool gall = true)
+        public bool SendGainMasterDbCom(bool all, CommandModifier mod, Int16 data, byte[] com = null, bool gall = true)
         {
             return send_gain_master_db_com(all, (int)mod, data, com, gall);
         }
         
-        public bool SendGainMasterCom(bool all, CommandModifier mod, byte data, byte[] com, bool gall = true)
+        public bool SendGainMasterCom(bool all, CommandModifier mod, byte data, byte[] com = null, bool gall = true)
         {
             return send_gain_master_com(all, (int)mod, data, com, gall);
         }
