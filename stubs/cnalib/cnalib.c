@@ -73,6 +73,7 @@ static update_callback g_update;
 static capt_callback g_capt;
 static int g_selected;
 static int g_text_kind;
+static int g_host;
 static camera_t g_cam[MAX_CAM + 1];
 static unsigned char g_kind[MAX_ID];
 static int g_default[MAX_ID];
@@ -277,6 +278,8 @@ static void report_status(int cam)
     report(CI_RSS_STATUS, cam, 0);
 }
 
+static void reset_transfers(void);
+
 static void reset_system(void)
 {
     const char *env = getenv("CNALIB_CAMERAS");
@@ -299,6 +302,7 @@ static void reset_system(void)
         g_panel_assign[pnl] = g_panel_backup[pnl] = (pnl <= count ? pnl : 0);
     memset(g_rss, 0, sizeof(g_rss));
     g_mf_current = 0;
+    reset_transfers();
 }
 
 /* ---- start / stop ---------------------------------------------------------------- */
@@ -320,7 +324,7 @@ void set_capt_callback(capt_callback proc) { g_capt = proc; }
 
 /* Connection settings only matter to a real network. */
 void set_SerialNo(unsigned long long value) { (void)value; }
-void set_HostNumber(int value) { (void)value; }
+void set_HostNumber(int value) { g_host = value; }
 void set_DeviceType(int value) { (void)value; }
 void set_ServerIpAddr(const char *value) { (void)value; }
 void set_NetworkSystemMode(int value) { (void)value; }
@@ -330,12 +334,20 @@ void set_McsMode(int value) { (void)value; }
 void set_MasterIp(const char *value) { (void)value; }
 
 /* A thread procedure serves until term_winsock, or until a new init_winsock starts over. */
-static void wait_until_stopped(void)
+static void serve_until_stopped(void (*step)(void))
 {
     int generation = g_generation;
-    while (g_running && generation == g_generation)
+    while (g_running && generation == g_generation) {
+        if (step) {
+            lock();
+            step();
+            unlock();
+        }
         usleep(10 * 1000);
+    }
 }
+
+static void wait_until_stopped(void) { serve_until_stopped(NULL); }
 
 /* Announces the connected cameras, then serves until term_winsock. */
 unsigned int manage_s700p_task(void *arg)
@@ -354,10 +366,6 @@ unsigned int manage_s700p_task(void *arg)
 }
 
 unsigned int manage_s700ptp(void *arg) { (void)arg; wait_until_stopped(); return 0; }
-unsigned int t_file_trans(void *arg) { (void)arg; wait_until_stopped(); return 0; }
-unsigned int t_sendTextData(void *arg) { (void)arg; wait_until_stopped(); return 0; }
-
-int set_kind_of_text_data(int kind) { g_text_kind = kind; return kind; }
 unsigned int manage_s700p_apl_task(void *arg) { (void)arg; wait_until_stopped(); return 0; }
 
 /* Takes a camera off the network, as when its cable is pulled. Not part of cnalib.dll:
@@ -858,3 +866,316 @@ int get_MF_status(int type, int sys_stat) { return get_MFN_status(type, sys_stat
 const char *get_MF_status_name(int type, int num, int sys_stat) { return get_MFN_status_name(type, num, sys_stat); }
 int get_MF_status_permission(int type, int num, int sys_stat) { return get_MFN_status_permission(type, num, sys_stat); }
 int select_mfm_item_format(int type, int num, unsigned char *com) { return select_mfmn_item_format(type, num, com); }
+
+/* ---- panels and system cameras ---------------------------------------------------- */
+
+static void report_panel(int pnl)
+{
+    if (pnl >= 1 && pnl <= MAX_PANEL)
+        report(CI_RCPA_ASSIGN, g_selected, (pnl << 8) | g_panel_assign[pnl]);
+}
+
+static void report_panel_list(void)
+{
+    for (int pnl = 1; pnl <= MAX_PANEL; pnl++)
+        report(CI_RCPA_ENABLE_PANEL, g_selected, (pnl << 8) | (g_panel_assign[pnl] != 0));
+}
+
+static void report_camera_list(void)
+{
+    for (int cam = 1; cam <= MAX_CAM; cam++)
+        report(CI_RCPA_ENABLE_CAMERA, g_selected, (cam << 8) | (g_cam[cam].connected != 0));
+}
+
+int syscam_list_request(void) { lock(); report_camera_list(); unlock(); return 1; }
+int syscam_range_request(int non_multi) { (void)non_multi; return syscam_list_request(); }
+int panel_list_request(void) { lock(); report_panel_list(); unlock(); return 1; }
+int panel_range_request(void) { return panel_list_request(); }
+
+int _syscam_status_request(int cam_no, unsigned char *com)
+{
+    (void)com;
+    if (cam_no < 1 || cam_no > MAX_CAM)
+        return 0;
+    lock();
+    report(CI_RCPA_ENABLE_CAMERA, g_selected, (cam_no << 8) | (g_cam[cam_no].connected != 0));
+    unlock();
+    return 1;
+}
+
+int _panel_status_request(int pnl_no, unsigned char *com)
+{
+    (void)com;
+    if (pnl_no < 1 || pnl_no > MAX_PANEL)
+        return 0;
+    lock();
+    report_panel(pnl_no);
+    unlock();
+    return 1;
+}
+
+/* This program's own panel is the one numbered by set_HostNumber. */
+int panel_self_sgl_gp_request(void) { return _panel_status_request(g_host, NULL); }
+
+int panel_assign_chg_request(int pnl_no, int cam_no)
+{
+    if (pnl_no < 1 || pnl_no > MAX_PANEL || cam_no < 0 || cam_no > MAX_CAM)
+        return 0;
+    lock();
+    g_panel_assign[pnl_no] = cam_no;
+    report_panel(pnl_no);
+    unlock();
+    return 1;
+}
+
+int set_panel_assign_backup_table(unsigned short pnl_no, unsigned short cam_no)
+{
+    if (pnl_no < 1 || pnl_no > MAX_PANEL || cam_no > MAX_CAM)
+        return 0;
+    g_panel_backup[pnl_no] = cam_no;
+    return 1;
+}
+
+int pnl_gp_assign_reset_request(int pnl_no)
+{
+    if (pnl_no < 1 || pnl_no > MAX_PANEL)
+        return 0;
+    return panel_assign_chg_request(pnl_no, g_panel_backup[pnl_no]);
+}
+
+int pnl_gp_assign_reset_all_request(void)
+{
+    for (int pnl = 1; pnl <= MAX_PANEL; pnl++)
+        pnl_gp_assign_reset_request(pnl);
+    return 1;
+}
+
+/* ---- bars characters: sent rows go out from t_sendTextData -------------------------- */
+
+#define TEXT_QUEUE 32
+
+typedef struct { int cam; int row; char text[TEXT_LEN + 1]; } text_t;
+static text_t g_text_queue[TEXT_QUEUE];
+static int g_text_count;
+
+int set_kind_of_text_data(int kind) { g_text_kind = kind; return kind; }
+
+int send_text_data(int func, int kind, unsigned char row, unsigned char column, const char *data)
+{
+    (void)func;
+    if (kind != g_text_kind || row < 1 || row > TEXT_ROWS || !data)
+        return 0;
+    lock();
+    int ok = valid_cam(g_selected) && g_text_count < TEXT_QUEUE;
+    if (ok) {
+        text_t *t = &g_text_queue[g_text_count++];
+        size_t len = column < TEXT_LEN ? column : TEXT_LEN;
+        t->cam = g_selected;
+        t->row = row;
+        memset(t->text, 0, sizeof(t->text));
+        strncpy(t->text, data, len);
+    }
+    unlock();
+    return ok;
+}
+
+static void deliver_texts(void)
+{
+    for (int i = 0; i < g_text_count; i++) {
+        text_t *t = &g_text_queue[i];
+        strcpy(g_cam[t->cam].text[t->row], t->text);
+        report(CI_BARS_CHARACTER, t->cam, t->row);
+    }
+    g_text_count = 0;
+}
+
+unsigned int t_sendTextData(void *arg) { (void)arg; serve_until_stopped(deliver_texts); return 0; }
+
+/* Reads a row of the selected camera into strdata (TEXT_LEN + 1 bytes); returns its length. */
+int get_text_data(int kind, unsigned char row, char *strdata)
+{
+    if (kind != g_text_kind || row < 1 || row > TEXT_ROWS || !valid_cam(g_selected))
+        return 0;
+    strcpy(strdata, g_cam[g_selected].text[row]);
+    return (int)strlen(strdata);
+}
+
+/* ---- file transfer: t_file_trans moves each transfer on step by step ---------------- */
+
+/* Cnalib.FileTransStatus */
+enum {
+    FTS_IDLE, FTS_REQUEST_SEND, FTS_SENDING, FTS_SENT, FTS_WAIT_ANSWER, FTS_SUCCEEDED_SEND,
+    FTS_FAILED_SEND, FTS_REQUEST_RECEIVE, FTS_WAIT_RECEIVE, FTS_RECEIVING, FTS_WAIT_RE_RECEIVE,
+    FTS_RECEIVED, FTS_FAILED_RECEIVE, FTS_DATA_RED
+};
+
+#define FT_SLOTS 8
+#define FT_FILES 16
+#define FT_CHUNK 256
+
+typedef struct { unsigned char kind, obj_name, obj_no; unsigned int no; } file_key_t;
+typedef struct { int used; file_key_t key; unsigned int size; unsigned char *data; } file_t;
+typedef struct {
+    int status;
+    file_key_t key;
+    unsigned int size, cksum, done;
+    unsigned char *data;
+} transfer_t;
+
+static file_t g_files[FT_FILES];
+static transfer_t g_ft[FT_SLOTS];
+
+static int same_key(const file_key_t *a, const file_key_t *b)
+{
+    return a->kind == b->kind && a->no == b->no && a->obj_name == b->obj_name && a->obj_no == b->obj_no;
+}
+
+static file_t *find_file(const file_key_t *key, int create)
+{
+    for (int i = 0; i < FT_FILES; i++)
+        if (g_files[i].used && same_key(&g_files[i].key, key))
+            return &g_files[i];
+    for (int i = 0; create && i < FT_FILES; i++)
+        if (!g_files[i].used) {
+            g_files[i].used = 1;
+            g_files[i].key = *key;
+            return &g_files[i];
+        }
+    return NULL;
+}
+
+static unsigned int checksum(const unsigned char *data, unsigned int size)
+{
+    unsigned int sum = 0;
+    for (unsigned int i = 0; i < size; i++)
+        sum += data[i];
+    return sum;
+}
+
+static int start_transfer(int status, unsigned char kind, unsigned int no, unsigned char obj_name,
+                          unsigned char obj_no, unsigned int size, unsigned int cksum, const unsigned char *p)
+{
+    int index = -1;
+    lock();
+    for (int i = 0; i < FT_SLOTS && index < 0; i++)
+        if (g_ft[i].status == FTS_IDLE)
+            index = i;
+    if (index >= 0) {
+        transfer_t *t = &g_ft[index];
+        memset(t, 0, sizeof(*t));
+        t->status = status;
+        t->key.kind = kind; t->key.no = no; t->key.obj_name = obj_name; t->key.obj_no = obj_no;
+        t->size = size;
+        t->cksum = cksum;
+        if (status == FTS_REQUEST_SEND) {
+            t->data = malloc(size ? size : 1);
+            memcpy(t->data, p, size);
+        }
+    }
+    unlock();
+    return index;
+}
+
+int request_file_send(unsigned char kind, unsigned int no, unsigned char obj_name, unsigned char obj_no,
+                      unsigned int size, unsigned int cksum, unsigned short ext_target,
+                      const unsigned char *p, int cnu_trans)
+{
+    (void)ext_target; (void)cnu_trans;
+    if (!p)
+        return -1;
+    return start_transfer(FTS_REQUEST_SEND, kind, no, obj_name, obj_no, size, cksum, p);
+}
+
+int request_file_receive(unsigned char kind, unsigned int no, unsigned char obj_name, unsigned char obj_no,
+                         unsigned int size, unsigned int cksum, unsigned short ext_target,
+                         unsigned char *p, int cnu_trans)
+{
+    (void)ext_target; (void)cnu_trans; (void)p;
+    return start_transfer(FTS_REQUEST_RECEIVE, kind, no, obj_name, obj_no, size, cksum, NULL);
+}
+
+static void step_transfer(transfer_t *t)
+{
+    file_t *f;
+    switch (t->status) {
+    case FTS_REQUEST_SEND: t->status = FTS_SENDING; break;
+    case FTS_SENDING:
+        t->done = t->size - t->done > FT_CHUNK ? t->done + FT_CHUNK : t->size;
+        if (t->done == t->size) t->status = FTS_SENT;
+        break;
+    case FTS_SENT: t->status = FTS_WAIT_ANSWER; break;
+    case FTS_WAIT_ANSWER:
+        /* the camera keeps the file only when it arrived whole */
+        f = checksum(t->data, t->size) == t->cksum ? find_file(&t->key, 1) : NULL;
+        if (f) {
+            free(f->data);
+            f->data = t->data;
+            f->size = t->size;
+            t->data = NULL;
+        }
+        t->status = f ? FTS_SUCCEEDED_SEND : FTS_FAILED_SEND;
+        break;
+    case FTS_REQUEST_RECEIVE: t->status = FTS_WAIT_RECEIVE; break;
+    case FTS_WAIT_RECEIVE:
+        f = find_file(&t->key, 0);
+        if (f) {
+            t->size = f->size;
+            t->data = malloc(f->size ? f->size : 1);
+            memcpy(t->data, f->data, f->size);
+        }
+        t->status = f ? FTS_RECEIVING : FTS_FAILED_RECEIVE;
+        break;
+    case FTS_RECEIVING:
+        t->done = t->size - t->done > FT_CHUNK ? t->done + FT_CHUNK : t->size;
+        if (t->done == t->size) t->status = FTS_RECEIVED;
+        break;
+    }
+}
+
+static void step_transfers(void)
+{
+    for (int i = 0; i < FT_SLOTS; i++)
+        step_transfer(&g_ft[i]);
+}
+
+unsigned int t_file_trans(void *arg) { (void)arg; serve_until_stopped(step_transfers); return 0; }
+
+static transfer_t *transfer(int index) { return (index >= 0 && index < FT_SLOTS && g_ft[index].status != FTS_IDLE) ? &g_ft[index] : NULL; }
+
+int check_file_trans(int index) { transfer_t *t = transfer(index); return t ? t->status : FTS_IDLE; }
+int get_ft_percentage(int index) { transfer_t *t = transfer(index); return t ? (t->size ? (int)(100ULL * t->done / t->size) : 100) : 0; }
+unsigned int get_ft_data_size(int index) { transfer_t *t = transfer(index); return t ? t->size : 0; }
+
+int get_ft_receive_data(int index, unsigned char *buf)
+{
+    lock();
+    transfer_t *t = transfer(index);
+    int ok = t && buf && (t->status == FTS_RECEIVED || t->status == FTS_DATA_RED);
+    if (ok) {
+        memcpy(buf, t->data, t->size);
+        t->status = FTS_DATA_RED;
+    }
+    unlock();
+    return ok;
+}
+
+int release_file_trans(int index)
+{
+    lock();
+    transfer_t *t = transfer(index);
+    if (t) {
+        free(t->data);
+        memset(t, 0, sizeof(*t));
+    }
+    unlock();
+    return t != NULL;
+}
+
+static void reset_transfers(void)
+{
+    for (int i = 0; i < FT_SLOTS; i++) {
+        free(g_ft[i].data);
+        memset(&g_ft[i], 0, sizeof(g_ft[i]));
+    }
+    g_text_count = 0;
+}
