@@ -3,14 +3,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using Telririx.CnaControls.Items;
 using Telririx.PcRcp;
 using Telririx.RcpCommon;
 using Telririx.RcpCommon.RcpConverter;
 using Telririx.RcpCommon.RcpResources;
 using Telririx.RcpControls.Items;
-using ScmsCommon;
-using ScmsConstant;
 
 namespace Telririx.RcpControls.ControlPanel
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using System.Windows.Input;
-using Telririx.RcpControls.CommonParts;
 using Telririx.Common.CnaClassLibrary;
 
 namespace Telririx.RcpControls.ControlPanel

@@ -4,19 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using CnaCommon;
-using C2;
 using Telririx.PcRcp;
 using Telririx.Common.CnaClassLibrary;
 using Telririx.RcpCommon.RcpResources;
 using Telririx.RcpControls.Items;
-using Telririx.RcpCommon.RcpGroups;
-using CnaCommon.Dos;
-using CnaCommon.Rcp.CommandFromWithPacket;
-using CnaCommon.Rcp.CommandFromNp;
-using Telririx.Rcp.TELRIRIXNet;
-using Telririx.RcpControls.SubPanel;
-using CnaCommon.Pp;
 namespace Telririx.RcpControls.ControlPanel
 {
     public partial class RcpControlPanel_Main : UserControl

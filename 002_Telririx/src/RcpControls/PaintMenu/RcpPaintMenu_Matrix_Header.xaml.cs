@@ -9,7 +9,6 @@ using System.Windows.Markup;
 
 using Telririx.RcpCommon.RcpInterface;
 using Telririx.RcpCommon.RcpConverter;
-using Telririx.RcpCommon.RcpDefine;
 using Telririx.Common.CnaClassLibrary;
 using Telririx.PcRcp;
 

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Telririx.Common.CnaClassLibrary;
-using Telririx.RcpCommon.RcpComReceiverArea;
-using Telririx.RcpCommon.RcpComSenderArea;
 using Telririx.RcpCommon.RcpConverter;
 using Telririx.RcpCommon.RcpInterface;
 using Telririx.RcpCommon.RcpResources;

@@ -7,7 +7,6 @@ using System.Windows.Data;
 using Telririx.Common.CnaClassLibrary;
 using Telririx.PcRcp;
 using Telririx.RcpCommon.RcpConverter;
-using Telririx.RcpCommon.RcpValue;
 
 namespace Telririx.RcpControls.PaintMenu
 {
