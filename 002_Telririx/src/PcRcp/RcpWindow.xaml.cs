@@ -320,7 +320,7 @@ namespace Telririx.PcRcp
             // each round blocks the UI for at least 336 ms.
             if (scanNo == 0)
             {
-                app.Cna.SendCamPwCtrlCom(isCcp, CommandModifier.GET, 0, 0, null, true);
+                app.Cna.SendCamPwCtrlCom(isCcp, CommandModifier.CM_GET, 0, 0, null, true);
                 Thread.Sleep(300);
 
                 if (app.CnsMode == CnsConnectionSetting.CCP)

@@ -393,7 +393,7 @@ namespace Telririx.RcpControls.ControlPanel
         {
             // Preview is momentary: on while the button is held and off on release, through the
             // matching MouseUp handler.
-            app.Cna.SendPreviewOnCom(CommandModifier.MOMENTARY_COM, true, null);
+            app.Cna.SendPreviewOnCom(CommandModifier.CM_ABS, true, null);
         }
         /// <summary>
         /// PreviewボタンのPreview_MouseLeftButtonUpイベントハンドラ
@@ -402,7 +402,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnPreview_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            app.Cna.SendPreviewOnCom(CommandModifier.MOMENTARY_COM, false, null);
+            app.Cna.SendPreviewOnCom(CommandModifier.CM_ABS, false, null);
         }
         #endregion Preview
 
@@ -545,14 +545,14 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_valid)
                 {
-                    app.Cna.SendModeBarsOnCom(true, CommandModifier.MOMENTARY_COM, !app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_value, false);
+                    app.Cna.SendModeBarsOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_value, false);
                 }
             }
             else
             {
-                // When AllOn is clear, a fixed off-form command is sent with NOT_SET and no
-                // reference to the camera's current state.
-                app.Cna.SendModeBarsOnCom(false, CommandModifier.NOT_SET, false, false);
+                // When AllOn is clear, a CM_REL toggle is sent with no reference to the camera's
+                // current state.
+                app.Cna.SendModeBarsOnCom(false, CommandModifier.CM_REL, false, false);
             }
         }
         #endregion Bars
@@ -590,12 +590,12 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_valid)
                 {
-                    app.Cna.SendModeCloseOnCom(true, CommandModifier.MOMENTARY_COM, !app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_value, false);
+                    app.Cna.SendModeCloseOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_value, false);
                 }
             }
             else
             {
-                app.Cna.SendModeCloseOnCom(false, CommandModifier.NOT_SET, false, false);
+                app.Cna.SendModeCloseOnCom(false, CommandModifier.CM_REL, false, false);
             }
         }
         #endregion Close
@@ -659,31 +659,31 @@ namespace Telririx.RcpControls.ControlPanel
                     if (app.Cna.CnaValueArray[m_panelcameraNo].MaxCharacterDisplayPage.m_value == app.Cna.CnaValueArray[m_panelcameraNo].CharacterDisplayPage.m_value)
                     {
                         // 最後ページであればcharoffを送って終了
-                        app.Cna.SendCharacterOnCom(CommandModifier.MOMENTARY_COM, false, null);
+                        app.Cna.SendCharacterOnCom(CommandModifier.CM_ABS, false, null);
                     }
                     else
                     {
                         // pageを変えて終了
-                        app.Cna.SendCharacterDisplayPageCom(false, CommandModifier.MOMENTARY_COM, 128, null, false);
+                        app.Cna.SendCharacterDisplayPageCom(false, CommandModifier.CM_ABS, 128, null, false);
                     }
                 }
                 else
                 {
                     // page1設定 
-                    app.Cna.SendCharacterDisplayPageCom(false, CommandModifier.MOMENTARY_COM, 0, null, false);
+                    app.Cna.SendCharacterDisplayPageCom(false, CommandModifier.CM_ABS, 0, null, false);
                     // Page 0 is sent before charon, with an 18 ms pause between them, so the
                     // display always starts from the first page. Reordering these would turn the
                     // display on before the page is set.
                     System.Threading.Thread.Sleep(18);
                     // charonを送る
-                    app.Cna.SendCharacterOnCom(CommandModifier.MOMENTARY_COM, true, null);
+                    app.Cna.SendCharacterOnCom(CommandModifier.CM_ABS, true, null);
                 }
             }
             else
             {
                 // charoff
                 if (app.Cna.CnaValueArray[m_panelcameraNo].CharacterOn.m_value)
-                    app.Cna.SendCharacterOnCom(CommandModifier.MOMENTARY_COM, false, null);
+                    app.Cna.SendCharacterOnCom(CommandModifier.CM_ABS, false, null);
             }
         }
         #endregion Character

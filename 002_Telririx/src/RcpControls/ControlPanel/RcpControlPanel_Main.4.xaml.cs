@@ -186,7 +186,7 @@ namespace Telririx.RcpControls.ControlPanel
                 // A fixed byte of 128 means up and 64 means down; the same pair is used by the CC
                 // buttons, and no absolute gain value is ever sent from here.
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)128,
                                           null,
                                           false);
@@ -198,7 +198,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)128,
                                           null,
                                           false);
@@ -210,7 +210,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Click)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)64,
                                           null,
                                           false);
@@ -222,7 +222,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             (byte)64,
                                             null,
                                             false);
@@ -258,17 +258,17 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].WhiteATWOn.m_valid)
                 {
                     app.Cna.SendWhiteATWOnCom(true,
-                                              CommandModifier.WriteData,
+                                              CommandModifier.CM_ABS,
                                               !app.Cna.CnaValueArray[this.m_panelcameraNo].WhiteATWOn.m_value,
                                               true);
                 }
             }
             else
             {
-                // Without AllOn, a plain Write with a placeholder value of false is sent instead
+                // Without AllOn, a plain CM_REL with a placeholder value of false is sent instead
                 // of an explicit value.
                 app.Cna.SendWhiteATWOnCom(false,
-                                          CommandModifier.Write,
+                                          CommandModifier.CM_REL,
                                           false,
                                           true);
             }
@@ -279,10 +279,10 @@ namespace Telririx.RcpControls.ControlPanel
         //---------------------------------------------
         private void WhiteRed_ChangeRel(short value)
         {
-            // Relative change from a step control: Write with a signed delta, whereas the slider
-            // handlers send an absolute WriteData position.
+            // Relative change from a step control: CM_REL with a signed delta, whereas the slider
+            // handlers send an absolute CM_ABS position.
             app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -316,7 +316,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -335,12 +335,12 @@ namespace Telririx.RcpControls.ControlPanel
         private void sldWhiteRed_PreviewMouseMove(object sender, MouseEventArgs e)
         {
             // Every move during capture sends a command, so a drag produces a continuous stream of
-            // WriteData messages; moves without capture fall through to default handling.
+            // CM_ABS messages; moves without capture fall through to default handling.
             if (sldWhiteRed.IsMouseCaptured == true)
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -358,7 +358,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteBlue_ChangeRel(short value)
         {
             app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -385,7 +385,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -407,7 +407,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -425,7 +425,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterWhiteGain_ChangeRel(short value)
         {
             app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                        CommandModifier.Write,
+                                        CommandModifier.CM_REL,
                                         value,
                                         null,
                                         false);
@@ -452,7 +452,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             RcpWindow.GetSliderCommandData(sldMasterWhiteGain, e, 19.0, 8),
                                             null,
                                             false);
@@ -474,7 +474,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             RcpWindow.GetSliderCommandData(sldMasterWhiteGain, e, 19.0, 8),
                                             null,
                                             false);
@@ -492,7 +492,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackRed_ChangeRel(short value)
         {
             app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -519,7 +519,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -541,7 +541,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -559,7 +559,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackBlue_ChangeRel(short value)
         {
             app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -586,7 +586,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -608,7 +608,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -631,7 +631,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.SDDetailControl)
             {
                 app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                             CommandModifier.Write,
+                                             CommandModifier.CM_REL,
                                              value,
                                              null,
                                              false);
@@ -639,7 +639,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                           CommandModifier.Write,
+                                           CommandModifier.CM_REL,
                                            value,
                                            null,
                                            false);
@@ -669,7 +669,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.SDDetailControl)
                 {
                     app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                  null,
                                                  false);
@@ -677,7 +677,7 @@ namespace Telririx.RcpControls.ControlPanel
                 else
                 {
                     app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                               CommandModifier.WriteData,
+                                               CommandModifier.CM_ABS,
                                                RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                null,
                                                false);
@@ -702,7 +702,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.SDDetailControl)
                 {
                     app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                  null,
                                                  false);
@@ -710,7 +710,7 @@ namespace Telririx.RcpControls.ControlPanel
                 else
                 {
                     app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                               CommandModifier.WriteData,
+                                               CommandModifier.CM_ABS,
                                                RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                null,
                                                false);
@@ -751,7 +751,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].Filter5600KOn.m_valid)
                 {
                     app.Cna.SendFilter5600kOnCom(true,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  !app.Cna.CnaValueArray[this.m_panelcameraNo].Filter5600KOn.m_value,
                                                  false);
                 }
@@ -759,7 +759,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendFilter5600kOnCom(false,
-                                             CommandModifier.Write,
+                                             CommandModifier.CM_REL,
                                              false,
                                              false);
             }
@@ -806,12 +806,12 @@ namespace Telririx.RcpControls.ControlPanel
             // unknown, so the CC command is never sent while filter control might still be on.
             if (!app.Cna.CnaValueArray[m_panelcameraNo].FilterCtrlOn.m_valid || app.Cna.CnaValueArray[m_panelcameraNo].FilterCtrlOn.m_value)
             {
-                app.Cna.SendFilterCtrlOnCom(false, CommandModifier.WriteData, false, false);
+                app.Cna.SendFilterCtrlOnCom(false, CommandModifier.CM_ABS, false, false);
             }
             // CC is always sent with false for the first argument, unlike the gain buttons, which
             // follow AllOn.
             app.Cna.SendFilterCcCom(false,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     data,
                                     null,
                                     false);
@@ -843,7 +843,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].AutoIrisOn.m_valid)
                 {
                     app.Cna.SendIrisAutoIrisOnCom(true,
-                                                  CommandModifier.WriteData,
+                                                  CommandModifier.CM_ABS,
                                                   !app.Cna.CnaValueArray[this.m_panelcameraNo].AutoIrisOn.m_value,
                                                   false);
                 }
@@ -851,7 +851,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendIrisAutoIrisOnCom(false,
-                                              CommandModifier.Write,
+                                              CommandModifier.CM_REL,
                                               false,
                                               false);
             }
@@ -863,7 +863,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void Iris_ChangeRel(short value)
         {
             app.Cna.SendIrisCom(app.Cna.AllOn,
-                                CommandModifier.Write,
+                                CommandModifier.CM_REL,
                                 value,
                                 null,
                                 false);
@@ -913,7 +913,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendIrisCom(app.Cna.AllOn,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     RcpWindow.GetSliderCommandData(sldIris, e, m_irisOffset, 115.0, 52.0),
                                     null,
                                     false);
@@ -935,7 +935,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendIrisCom(app.Cna.AllOn,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     RcpWindow.GetSliderCommandData(sldIris, e, m_irisOffset, 115.0, 52.0),
                                     null,
                                     false);
@@ -951,7 +951,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterBlack_ChangeRel(short value)
         {
             app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                       CommandModifier.Write,
+                                       CommandModifier.CM_REL,
                                        value,
                                        null,
                                        false);
@@ -981,7 +981,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                           CommandModifier.WriteData,
+                                           CommandModifier.CM_ABS,
                                            RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19.0, 8),
                                            null,
                                            false);
@@ -1003,7 +1003,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                           CommandModifier.WriteData,
+                                           CommandModifier.CM_ABS,
                                            RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19.0, 8),
                                            null,
                                            false);
@@ -1021,10 +1021,10 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteR_Clear()
         {
             // The Clear commands always pass false for the first argument and true for the last,
-            // whatever AllOn is set to, unlike the Write paths; the value 0 goes with the Clear
+            // whatever AllOn is set to, unlike the CM_REL paths; the value 0 goes with the CM_CLEAR
             // modifier.
             app.Cna.SendWhiteRCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1033,7 +1033,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteB_Clear()
         {
             app.Cna.SendWhiteBCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1042,7 +1042,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackR_Clear()
         {
             app.Cna.SendBlackRCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1051,7 +1051,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackB_Clear()
         {
             app.Cna.SendBlackBCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1060,7 +1060,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterWhiteGain_Clear()
         {
             app.Cna.SendGainMasterDbCom(false,
-                                        CommandModifier.Clear,
+                                        CommandModifier.CM_CLEAR,
                                         0,
                                         null,
                                         true);
@@ -1069,7 +1069,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterBlack_Clear()
         {
             app.Cna.SendBlackMasterCom(false,
-                                       CommandModifier.Clear,
+                                       CommandModifier.CM_CLEAR,
                                        0,
                                        null,
                                        true);
@@ -1080,7 +1080,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.SDDetailControl)
             {
                 app.Cna.SendSDDetailLevelCom(false,
-                                             CommandModifier.Clear,
+                                             CommandModifier.CM_CLEAR,
                                              0,
                                              null,
                                              true);
@@ -1088,7 +1088,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendDetailLevelCom(false,
-                                           CommandModifier.Clear,
+                                           CommandModifier.CM_CLEAR,
                                            0,
                                            null,
                                            true);
@@ -1098,7 +1098,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void Iris_Clear()
         {
             app.Cna.SendIrisCom(false,
-                                CommandModifier.Clear,
+                                CommandModifier.CM_CLEAR,
                                 0,
                                 null,
                                 true);

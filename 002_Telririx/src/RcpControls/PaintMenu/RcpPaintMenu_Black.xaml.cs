@@ -96,63 +96,63 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // AllOn is passed with every send; its meaning is decided by SendBlack*Com, not by
             // this panel.
-            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.BINDS_REL_CHANGE, value);
+            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
 
         private void BlackR_ChangeAbs(short value)
         {
-            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.BINDS_ABS_CHANGE, value);
+            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
 
         private void BlackR_Clear()
         {
             // A clear carries no value, so 0 is sent as the value argument.
-            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.BINDS_CLEAR, 0);
+            app.Cna.SendBlackRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
 
         private void BlackG_ChangeRel(short value)
         {
-            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.BINDS_REL_CHANGE, value);
+            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
 
         private void BlackG_ChangeAbs(short value)
         {
-            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.BINDS_ABS_CHANGE, value);
+            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
 
         private void BlackG_Clear()
         {
-            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.BINDS_CLEAR, 0);
+            app.Cna.SendBlackGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
 
         private void BlackB_ChangeRel(short value)
         {
-            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.BINDS_REL_CHANGE, value);
+            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
 
         private void BlackB_ChangeAbs(short value)
         {
-            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.BINDS_ABS_CHANGE, value);
+            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
 
         private void BlackB_Clear()
         {
-            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.BINDS_CLEAR, 0);
+            app.Cna.SendBlackBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
 
         private void BlackMaster_ChangeRel(short value)
         {
-            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.BINDS_REL_CHANGE, value);
+            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
 
         private void BlackMaster_ChangeAbs(short value)
         {
-            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.BINDS_ABS_CHANGE, value);
+            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
 
         private void BlackMaster_Clear()
         {
-            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.BINDS_CLEAR, 0);
+            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
 
         /// <summary>

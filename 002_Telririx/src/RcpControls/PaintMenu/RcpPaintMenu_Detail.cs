@@ -248,12 +248,12 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // Passes app.Cna.AllOn through as the first argument, so whether the command goes out
             // in all-on mode follows the current global setting.
-            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_RELATIVE, value, null, true );
+            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_REL, value, null, true );
         }
 
         private void Level_ChangeAbs( short value )
         {
-            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_ABSOLUTE, value, null, true );
+            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_ABS, value, null, true );
         }
 
         /// <summary>
@@ -261,52 +261,52 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void Level_Clear()
         {
-            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_CLEAR, 0, null, true );
+            app.Cna.SendDetailLevelCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_CLEAR, 0, null, true );
         }
 
         private void Limiter_ChangeRel( short value )
         {
-            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_RELATIVE, value, null, true );
+            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_REL, value, null, true );
         }
 
         private void Limiter_ChangeAbs( short value )
         {
-            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_ABSOLUTE, value, null, true );
+            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_ABS, value, null, true );
         }
 
         private void Limiter_Clear()
         {
-            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_CLEAR, 0, null, true );
+            app.Cna.SendDetailLimiterCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_CLEAR, 0, null, true );
         }
 
         private void Crispening_ChangeRel( short value )
         {
-            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_RELATIVE, value, null, true );
+            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_REL, value, null, true );
         }
 
         private void Crispening_ChangeAbs( short value )
         {
-            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_ABSOLUTE, value, null, true );
+            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_ABS, value, null, true );
         }
 
         private void Crispening_Clear()
         {
-            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_CLEAR, 0, null, true );
+            app.Cna.SendDetailCrispeningCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_CLEAR, 0, null, true );
         }
 
         private void LevelDep_ChangeRel( short value )
         {
-            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_RELATIVE, value, null, true );
+            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_REL, value, null, true );
         }
 
         private void LevelDep_ChangeAbs( short value )
         {
-            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_ABSOLUTE, value, null, true );
+            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_ABS, value, null, true );
         }
 
         private void LevelDep_Clear()
         {
-            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CMD_MD_CLEAR, 0, null, true );
+            app.Cna.SendDetailLevelDepCom( app.Cna.AllOn, Telririx.Common.CnaClassLibrary.CommandModifier.CM_CLEAR, 0, null, true );
         }
 
         /// <summary>

@@ -161,14 +161,14 @@ namespace Telririx.RcpControls.PaintMenu
                         if( ( m_panelcameraNo >= 0 ) && ( app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_valid ) )
                         {
                             bool on = app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_value;
-                            app.Cna.SendDetailOnCom( true, CommandModifier.CMD_MD_ABSOLUTE, !on, true );
+                            app.Cna.SendDetailOnCom( true, CommandModifier.CM_ABS, !on, true );
                         }
                     }
                     else
                     {
                         // Otherwise a relative command with false is sent, leaving the toggling to
                         // the receiving side, so no cached value is needed.
-                        app.Cna.SendDetailOnCom( false, CommandModifier.CMD_MD_RELATIVE, false, true );
+                        app.Cna.SendDetailOnCom( false, CommandModifier.CM_REL, false, true );
                     }
                 }
             }
@@ -188,12 +188,12 @@ namespace Telririx.RcpControls.PaintMenu
                         if( ( m_panelcameraNo >= 0 ) && ( app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_valid ) )
                         {
                             bool on = app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_value;
-                            app.Cna.SendDetailOnCom( true, CommandModifier.CMD_MD_ABSOLUTE, !on, true );
+                            app.Cna.SendDetailOnCom( true, CommandModifier.CM_ABS, !on, true );
                         }
                     }
                     else
                     {
-                        app.Cna.SendDetailOnCom( false, CommandModifier.CMD_MD_RELATIVE, false, true );
+                        app.Cna.SendDetailOnCom( false, CommandModifier.CM_REL, false, true );
                     }
                 }
             }

@@ -269,7 +269,7 @@ namespace Telririx.RcpControls.PaintMenu
             bool isWait = true;
             // A relative command adds value to the current level; for example, a value of -3
             // lowers the level by three steps.
-            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.Relative, value, null, isWait);
+            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, isWait);
         }
         /// <summary>
         /// Flare RED 数値操作
@@ -278,7 +278,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             bool isWait = true;
             // An absolute command sets the level to value directly.
-            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, isWait);
+            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, isWait);
         }
         /// <summary>
         /// Flare RED クリア
@@ -288,7 +288,7 @@ namespace Telririx.RcpControls.PaintMenu
             bool isWait = true;
             // The default modifier with 0 asks the camera to restore its default red flare; the
             // value is not used as a level.
-            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.Default, 0, null, isWait);
+            app.Cna.SendFlareRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, isWait);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareG_ChangeRel(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.Relative, value, null, isWait);
+            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, isWait);
         }
         /// <summary>
         /// Flare GREEN 数値操作
@@ -305,7 +305,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareG_ChangeAbs(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, isWait);
+            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, isWait);
         }
         /// <summary>
         /// Flare GREEN クリア
@@ -313,7 +313,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareG_Clear()
         {
             bool isWait = true;
-            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.Default, 0, null, isWait);
+            app.Cna.SendFlareGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, isWait);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareB_ChangeRel(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.Relative, value, null, isWait);
+            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, isWait);
         }
         /// <summary>
         /// Flare BLUE 数値操作
@@ -330,7 +330,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareB_ChangeAbs(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, isWait);
+            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, isWait);
         }
         /// <summary>
         /// Flare BLUE クリア
@@ -338,7 +338,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareB_Clear()
         {
             bool isWait = true;
-            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.Default, 0, null, isWait);
+            app.Cna.SendFlareBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, isWait);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareMaster_ChangeRel(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.Relative, value, null, isWait);
+            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, isWait);
         }
         /// <summary>
         /// Flare MASTER 数値操作
@@ -355,7 +355,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareMaster_ChangeAbs(short value)
         {
             bool isWait = true;
-            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, isWait);
+            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, isWait);
         }
         /// <summary>
         /// Flare MASTER クリア
@@ -363,7 +363,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void FlareMaster_Clear()
         {
             bool isWait = true;
-            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.Default, 0, null, isWait);
+            app.Cna.SendFlareMasterCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, isWait);
         }
 
         /// <summary>

@@ -197,7 +197,7 @@ namespace Telririx.RcpControls.PaintMenu
                             bool isWait = true;
                             // The sent value is the inverse of the current one; for example, if
                             // flare is currently on, off is sent.
-                            app.Cna.SendFlareOnCom(true, CommandModifier.Absolute, !app.Cna.CnaValueArray[m_panelcameraNo].FlareOn.m_value, isWait);
+                            app.Cna.SendFlareOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].FlareOn.m_value, isWait);
                         }
                     }
                 }
@@ -206,7 +206,7 @@ namespace Telririx.RcpControls.PaintMenu
                     bool isWait = true;
                     // When AllOn is false, a relative command is sent and the toggling is left to
                     // the receiver, so no local state is read.
-                    app.Cna.SendFlareOnCom(false, CommandModifier.Relative, false, isWait);
+                    app.Cna.SendFlareOnCom(false, CommandModifier.CM_REL, false, isWait);
                 }
             }
         }
@@ -228,14 +228,14 @@ namespace Telririx.RcpControls.PaintMenu
                         if (app.Cna.CnaValueArray[m_panelcameraNo].FlareOn.m_valid)
                         {
                             bool isWait = true;
-                            app.Cna.SendFlareOnCom(true, CommandModifier.Absolute, !app.Cna.CnaValueArray[m_panelcameraNo].FlareOn.m_value, isWait);
+                            app.Cna.SendFlareOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].FlareOn.m_value, isWait);
                         }
                     }
                 }
                 else
                 {
                     bool isWait = true;
-                    app.Cna.SendFlareOnCom(false, CommandModifier.Relative, false, isWait);
+                    app.Cna.SendFlareOnCom(false, CommandModifier.CM_REL, false, isWait);
                 }
             }
         }

@@ -207,12 +207,12 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void MasterGain_ChangeRel(short value)
         {
-            // Any positive step sends 128 and zero or negative sends 64, both with CM_PLUS; the
+            // Any positive step sends 128 and zero or negative sends 64, both with CM_ABS; the
             // step size is not passed on.
             if( value > 0 )
-                app.Cna.SendGainMasterCom(app.Cna.AllOn, CommandModifier.CM_PLUS, (byte)128);
+                app.Cna.SendGainMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, (byte)128);
             else
-                app.Cna.SendGainMasterCom(app.Cna.AllOn, CommandModifier.CM_PLUS, (byte)64);
+                app.Cna.SendGainMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, (byte)64);
         }
 
         /// <summary>
@@ -220,15 +220,15 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void MasterWhiteGain_ChangeRel(short value)
         {
-            // Relative moves use CM_DEC with the raw delta, while absolute sets use CM_PLUS.
-            app.Cna.SendGainMasterDbCom(app.Cna.AllOn, CommandModifier.CM_DEC, value);
+            // Relative moves use CM_REL with the raw delta, while absolute sets use CM_ABS.
+            app.Cna.SendGainMasterDbCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         /// <summary>
         /// コントロールイベント（絶対値）
         /// </summary>
         private void MasterWhiteGain_ChangeAbs(short value)
         {
-            app.Cna.SendGainMasterDbCom(app.Cna.AllOn, CommandModifier.CM_PLUS, value);
+            app.Cna.SendGainMasterDbCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         /// <summary>
         /// コントロールイベント（クリア）

@@ -284,16 +284,16 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void GammaR_ChangeRel(short value)
         {
-            // For all four gamma channels, relative moves use CM_DEC with the raw delta, absolute
-            // sets use CM_PLUS, and clear uses CM_CLEAR with 0.
-            app.Cna.SendGammaRCom(app.Cna.AllOn, CommandModifier.CM_DEC, value);
+            // For all four gamma channels, relative moves use CM_REL with the raw delta, absolute
+            // sets use CM_ABS, and clear uses CM_CLEAR with 0.
+            app.Cna.SendGammaRCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         /// <summary>
         /// コントロールイベント（絶対値）
         /// </summary>
         private void GammaR_ChangeAbs(short value)
         {
-            app.Cna.SendGammaRCom(app.Cna.AllOn, CommandModifier.CM_PLUS, value);
+            app.Cna.SendGammaRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         /// <summary>
         /// コントロールイベント（クリア）
@@ -310,14 +310,14 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void GammaG_ChangeRel(short value)
         {
-            app.Cna.SendGammaGCom(app.Cna.AllOn, CommandModifier.CM_DEC, value);
+            app.Cna.SendGammaGCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         /// <summary>
         /// コントロールイベント（絶対値）
         /// </summary>
         private void GammaG_ChangeAbs(short value)
         {
-            app.Cna.SendGammaGCom(app.Cna.AllOn, CommandModifier.CM_PLUS, value);
+            app.Cna.SendGammaGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         /// <summary>
         /// コントロールイベント（クリア）
@@ -334,14 +334,14 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void GammaB_ChangeRel(short value)
         {
-            app.Cna.SendGammaBCom(app.Cna.AllOn, CommandModifier.CM_DEC, value);
+            app.Cna.SendGammaBCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         /// <summary>
         /// コントロールイベント（絶対値）
         /// </summary>
         private void GammaB_ChangeAbs(short value)
         {
-            app.Cna.SendGammaBCom(app.Cna.AllOn, CommandModifier.CM_PLUS, value);
+            app.Cna.SendGammaBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         /// <summary>
         /// コントロールイベント（クリア）
@@ -358,14 +358,14 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void GammaMaster_ChangeRel(short value)
         {
-            app.Cna.SendGammaMasterCom(app.Cna.AllOn, CommandModifier.CM_DEC, value);
+            app.Cna.SendGammaMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         /// <summary>
         /// コントロールイベント（絶対値）
         /// </summary>
         private void GammaMaster_ChangeAbs(short value)
         {
-            app.Cna.SendGammaMasterCom(app.Cna.AllOn, CommandModifier.CM_PLUS, value);
+            app.Cna.SendGammaMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         /// <summary>
         /// コントロールイベント（クリア）
@@ -383,12 +383,12 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void GammaStep_ChangeRel(short value)
         {
-            // Any positive step sends 128 and zero or negative sends 64, both with CM_PLUS; the
+            // Any positive step sends 128 and zero or negative sends 64, both with CM_ABS; the
             // step size is not passed on, and the step item has no set or clear command.
             if( value > 0 )
-                app.Cna.SendGammaStepCom(app.Cna.AllOn, CommandModifier.CM_PLUS, (byte)128);
+                app.Cna.SendGammaStepCom(app.Cna.AllOn, CommandModifier.CM_ABS, (byte)128);
             else
-                app.Cna.SendGammaStepCom(app.Cna.AllOn, CommandModifier.CM_PLUS, (byte)64);
+                app.Cna.SendGammaStepCom(app.Cna.AllOn, CommandModifier.CM_ABS, (byte)64);
         }
         #endregion
 

@@ -408,20 +408,20 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneePointR_ChangeRel(short value)
 		{
-			// ONE_PUSH_MODE sends value as a relative step from the current setting.
-			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			// CM_REL sends value as a relative step from the current setting.
+			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneePointR_ChangeAbs(short value)
 		{
-			// TWO_BYTE_MODE sends value as the absolute setting.
-			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			// CM_ABS sends value as the absolute setting.
+			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneePointR_Clear()
 		{
-			// CLEAR_OPERATION ignores any step, so 0 is passed as the value.
-			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			// CM_CLEAR ignores any step, so 0 is passed as the value.
+			app.Cna.SendKneepointRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -429,17 +429,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneePointG_ChangeRel(short value)
 		{
-			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneePointG_ChangeAbs(short value)
 		{
-			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneePointG_Clear()
 		{
-			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneepointGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -447,17 +447,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneePointB_ChangeRel(short value)
 		{
-			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneePointB_ChangeAbs(short value)
 		{
-			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneePointB_Clear()
 		{
-			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneepointBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -465,17 +465,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneePointMaster_ChangeRel(short value)
 		{
-			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneePointMaster_ChangeAbs(short value)
 		{
-			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneePointMaster_Clear()
 		{
-			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneepointMasterCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -483,17 +483,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneeSlopeR_ChangeRel(short value)
 		{
-			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneeSlopeR_ChangeAbs(short value)
 		{
-			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneeSlopeR_Clear()
 		{
-			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneeslopeRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -501,17 +501,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneeSlopeG_ChangeRel(short value)
 		{
-			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneeSlopeG_ChangeAbs(short value)
 		{
-			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneeSlopeG_Clear()
 		{
-			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneeslopeGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -519,17 +519,17 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneeSlopeB_ChangeRel(short value)
 		{
-			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneeSlopeB_ChangeAbs(short value)
 		{
-			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 
 		private void KneeSlopeB_Clear()
 		{
-			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneeslopeBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 		//-----------------------------------
@@ -537,16 +537,16 @@ namespace Telririx.RcpControls.PaintMenu
 		//-----------------------------------
 		private void KneeSlopeMaster_ChangeRel(short value)
 		{
-			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.ONE_PUSH_MODE, value, null, true);
+			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
 		}
 
 		private void KneeSlopeMaster_ChangeAbs(short value)
 		{
-			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.TWO_BYTE_MODE, value, null, true);
+			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
 		}
 		private void KneeSlopeMaster_Clear()
 		{
-			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.CLEAR_OPERATION, (short)0, null, true);
+			app.Cna.SendKneeslopeMasterCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
 		}
 
 
@@ -565,7 +565,7 @@ namespace Telririx.RcpControls.PaintMenu
 			if (RcpMessageBoxBlackWindow.Show(message, clearCaption, MessageBoxButton.OKCancel) == MessageBoxResult.OK)
 			{
 				// The clears go out in grid order, knee point R, G, B and master first, then slope
-				// R, G, B and master. Each uses CLEAR_OPERATION with a value of 0.
+				// R, G, B and master. Each uses CM_CLEAR with a value of 0.
 				KneePointR_Clear();
 				// The 18 ms pauses space the eight clear commands apart instead of sending them
 				// back to back. Seven pauses block the calling thread for about 7 × 18 = 126 ms

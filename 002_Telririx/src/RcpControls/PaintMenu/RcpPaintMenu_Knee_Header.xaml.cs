@@ -180,13 +180,13 @@ namespace Telririx.RcpControls.PaintMenu
 					if((m_panelcameraNo != -1) && app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_valid)
 					{
 						// On/Off切り替え
-                        app.Cna.SendKneeOnCom(true, CommandModifier.MODIFIER_RESERVE_VALIDITY, !app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_value, true);
+                        app.Cna.SendKneeOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_value, true);
 					}
 				}
 				else
 				{
 					// 表示/非表示の切替（反応する方式の場合のみ）
-                    app.Cna.SendKneeOnCom(false, CommandModifier.MODIFIER_NONE, false, true);
+                    app.Cna.SendKneeOnCom(false, CommandModifier.CM_REL, false, true);
 				}
 			}
 		}
@@ -210,13 +210,13 @@ namespace Telririx.RcpControls.PaintMenu
                     if ((m_panelcameraNo != -1) && app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_valid)
                     {
                         // On/Off切り替え
-                        app.Cna.SendKneeOnCom(true, CommandModifier.MODIFIER_RESERVE_VALIDITY, !app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_value, true);
+                        app.Cna.SendKneeOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].KneeOn.m_value, true);
                     }
                 }
                 else
                 {
                     // 表示/非表示の切替（反応する方式の場合のみ）
-                    app.Cna.SendKneeOnCom(false, CommandModifier.MODIFIER_NONE, false, true);
+                    app.Cna.SendKneeOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

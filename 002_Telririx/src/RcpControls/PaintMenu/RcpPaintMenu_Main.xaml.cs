@@ -1052,12 +1052,12 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnPreview_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            app.Cna.SendPreviewOnCom(CommandModifier.CM_STROBE, true, null);
+            app.Cna.SendPreviewOnCom(CommandModifier.CM_ABS, true, null);
         }
 
         private void btnPreview_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            app.Cna.SendPreviewOnCom(CommandModifier.CM_STROBE, false, null);
+            app.Cna.SendPreviewOnCom(CommandModifier.CM_ABS, false, null);
         }
 
         private void btnActive_Click(object sender, RoutedEventArgs e)
@@ -1181,14 +1181,14 @@ namespace Telririx.RcpControls.PaintMenu
                     app.Cna.SendIrisAutoIrisOnCom
                     (
                         true,
-                        CommandModifier.CM_STROBE,
+                        CommandModifier.CM_ABS,
                         !app.Cna.CnaValueArray[m_panelcameraNo].AutoIrisOn.m_value
                     );
                 }
             }
             else
             {
-                app.Cna.SendIrisAutoIrisOnCom(false, CommandModifier.CM_NORMAL, false, false);
+                app.Cna.SendIrisAutoIrisOnCom(false, CommandModifier.CM_REL, false, false);
             }
         }
 
@@ -1197,7 +1197,7 @@ namespace Telririx.RcpControls.PaintMenu
 		 */
         private void Iris_ChangeRel(short value)
         {
-            app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_NORMAL, value, null);
+            app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null);
         }
 
         /// <summary>
@@ -1224,7 +1224,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 // Release sends the final position once more before capture is freed, so the last
                 // value is never lost between move events.
-                app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_STROBE, RcpWindow.GetSliderCommandData(sldIris, e, 19, 8), null);
+                app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_ABS, RcpWindow.GetSliderCommandData(sldIris, e, 19, 8), null);
                 sldIris.ReleaseMouseCapture();
                 e.Handled = true;
             }
@@ -1242,7 +1242,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (sldIris.IsMouseCaptured)
             {
-                app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_STROBE, RcpWindow.GetSliderCommandData(sldIris, e, 19, 8), null);
+                app.Cna.SendIrisCom(app.Cna.AllOn, CommandModifier.CM_ABS, RcpWindow.GetSliderCommandData(sldIris, e, 19, 8), null);
                 e.Handled = true;
             }
             else
@@ -1256,7 +1256,7 @@ namespace Telririx.RcpControls.PaintMenu
 		 */
         private void MasterBlack_ChangeRel(short value)
         {
-            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_NORMAL, value, null);
+            app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null);
         }
 
         /// <summary>
@@ -1280,7 +1280,7 @@ namespace Telririx.RcpControls.PaintMenu
             if (sldMasterBlack.IsMouseCaptured)
             {
                 // Final position is sent before releasing capture, as for iris.
-                app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_STROBE, RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19, 8), null);
+                app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19, 8), null);
                 sldMasterBlack.ReleaseMouseCapture();
                 e.Handled = true;
             }
@@ -1294,7 +1294,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (sldMasterBlack.IsMouseCaptured)
             {
-                app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_STROBE, RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19, 8), null);
+                app.Cna.SendBlackMasterCom(app.Cna.AllOn, CommandModifier.CM_ABS, RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19, 8), null);
                 e.Handled = true;
             }
             else

@@ -657,12 +657,12 @@ namespace Telririx.RcpControls.PaintMenu
 			{
 				if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].MatrixPresetMatrixOn.m_valid)
 				{
-					app.Cna.SendMatrixPresetMatrixOnCom(true, CommandModifier.E_ABSOLUTE, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixPresetMatrixOn.m_value, false);
+					app.Cna.SendMatrixPresetMatrixOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixPresetMatrixOn.m_value, false);
 				}
 			}
 			else
 			{
-				app.Cna.SendMatrixPresetMatrixOnCom(false, CommandModifier.E_RELATIVE, false, false);
+				app.Cna.SendMatrixPresetMatrixOnCom(false, CommandModifier.CM_REL, false, false);
 			}
 		}
 
@@ -674,11 +674,11 @@ namespace Telririx.RcpControls.PaintMenu
 		{
 			if (value > 0)
 			{
-				app.Cna.SendMatrixPresetMatrixCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, 0x80, null, false);
+				app.Cna.SendMatrixPresetMatrixCom(app.Cna.AllOn, CommandModifier.CM_ABS, 0x80, null, false);
 			}
 			else
 			{
-				app.Cna.SendMatrixPresetMatrixCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, 0x40, null, false);
+				app.Cna.SendMatrixPresetMatrixCom(app.Cna.AllOn, CommandModifier.CM_ABS, 0x40, null, false);
 			}
 		}
 
@@ -704,12 +704,12 @@ namespace Telririx.RcpControls.PaintMenu
 			{
 				if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].MatrixUserMatrixOn.m_valid)
 				{
-					app.Cna.SendMatrixUserMatrixOnCom(true, CommandModifier.E_ABSOLUTE, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixUserMatrixOn.m_value, false);
+					app.Cna.SendMatrixUserMatrixOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixUserMatrixOn.m_value, false);
 				}
 			}
 			else
 			{
-				app.Cna.SendMatrixUserMatrixOnCom(false, CommandModifier.E_RELATIVE, false, false);
+				app.Cna.SendMatrixUserMatrixOnCom(false, CommandModifier.CM_REL, false, false);
 			}
 		}
 
@@ -735,12 +735,12 @@ namespace Telririx.RcpControls.PaintMenu
 			{
 				if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].MatrixMltMatrixOn.m_valid)
 				{
-					app.Cna.SendMatrixMultiMatrixOnCom(true, CommandModifier.E_ABSOLUTE, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMltMatrixOn.m_value, false);
+					app.Cna.SendMatrixMultiMatrixOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMltMatrixOn.m_value, false);
 				}
 			}
 			else
 			{
-				app.Cna.SendMatrixMultiMatrixOnCom(false, CommandModifier.E_RELATIVE, false, false);
+				app.Cna.SendMatrixMultiMatrixOnCom(false, CommandModifier.CM_REL, false, false);
 			}
 		}
 
@@ -812,12 +812,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void RG_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void RG_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		/// <summary>
@@ -826,82 +826,82 @@ namespace Telririx.RcpControls.PaintMenu
 		/// </summary>
 		private void RG_Clear()
 		{
-			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		private void GB_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void GB_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		private void GB_Clear()
 		{
-			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		private void BR_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void BR_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		private void BR_Clear()
 		{
-			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		private void GR_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void GR_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		private void GR_Clear()
 		{
-			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		private void BG_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void BG_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		private void BG_Clear()
 		{
-			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		private void RB_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, (short)(value), null, false);
+			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
 		}
 
 		private void RB_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, (short)(value), null, false);
+			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
 		}
 
 		private void RB_Clear()
 		{
-			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, 0, null, false);
+			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, false);
 		}
 
 		/// <summary>
@@ -946,7 +946,7 @@ namespace Telririx.RcpControls.PaintMenu
 					phase = ByteToMatrixMultiPhaseConverter.m_steps[idx].m_value;
 					// Sent as an absolute table value rather than a relative step, so the sent
 					// phase always matches an entry in the table.
-					app.Cna.SendMatrixPhaseCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, phase, false);
+					app.Cna.SendMatrixPhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, phase, false);
 					// Same rule as the dial: the gate phase follows the new phase only while gate
 					// is on and this camera is panel-active or in parallel mode.
 					if (app.Cna.CnaValueArray[m_panelcameraNo].MatrixGateOn.m_valid &&
@@ -955,7 +955,7 @@ namespace Telririx.RcpControls.PaintMenu
 						if (app.Cna.CnaValueArray[m_panelcameraNo].PanelActive ||
 						app.Cna.CnaValueArray[m_panelcameraNo].Parallel)
 						{
-							app.Cna.SendMatrixGatePhaseCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, phase, null, false);
+							app.Cna.SendMatrixGatePhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, phase, null, false);
 						}
 					}
 				}
@@ -968,32 +968,32 @@ namespace Telririx.RcpControls.PaintMenu
 		/// </summary>
 		private void Hue_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, (short)(value), null, false);
 		}
 
 		private void Hue_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, (short)(value), null, false);
 		}
 
 		private void Hue_Clear()
 		{
-			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, app.Cna.MatrixPhase, 0, null, false);
+			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, app.Cna.MatrixPhase, 0, null, false);
 		}
 
 		private void Saturation_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.E_RELATIVE, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, (short)(value), null, false);
 		}
 
 		private void Saturation_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, (short)(value), null, false);
 		}
 
 		private void Saturation_Clear()
 		{
-			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.E_INDIVIDUAL, app.Cna.MatrixPhase, 0, null, false);
+			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, app.Cna.MatrixPhase, 0, null, false);
 		}
 
 		/// <summary>
@@ -1085,7 +1085,7 @@ namespace Telririx.RcpControls.PaintMenu
 				// sends nothing.
 				if (phase != app.Cna.MatrixPhase)
 				{
-					app.Cna.SendMatrixPhaseCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, phase, false);
+					app.Cna.SendMatrixPhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, phase, false);
 					// While matrix gate is on, the gate phase follows the selected phase. It is
 					// sent only when this camera is panel-active or in parallel mode.
 					if (app.Cna.CnaValueArray[m_panelcameraNo].MatrixGateOn.m_valid &&
@@ -1094,7 +1094,7 @@ namespace Telririx.RcpControls.PaintMenu
 						if (app.Cna.CnaValueArray[m_panelcameraNo].PanelActive ||
 							app.Cna.CnaValueArray[m_panelcameraNo].Parallel)
 						{
-						app.Cna.SendMatrixGatePhaseCom(app.Cna.AllOn, CommandModifier.E_ABSOLUTE, phase, null, false);
+						app.Cna.SendMatrixGatePhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, phase, null, false);
 						}
 					}
 				}
@@ -1226,12 +1226,12 @@ namespace Telririx.RcpControls.PaintMenu
 			{
 				if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].MatrixAdaptiveMatrixOn.m_valid)
 				{
-					app.Cna.SendAdaptiveMatrixCom(true, CommandModifier.E_ABSOLUTE, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixAdaptiveMatrixOn.m_value, false);
+					app.Cna.SendAdaptiveMatrixCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixAdaptiveMatrixOn.m_value, false);
 				}
 			}
 			else
 			{
-				app.Cna.SendAdaptiveMatrixCom(false, CommandModifier.E_RELATIVE, false, false);
+				app.Cna.SendAdaptiveMatrixCom(false, CommandModifier.CM_REL, false, false);
 			}
 		}
 	}

@@ -197,15 +197,15 @@ namespace Telririx.RcpControls.PaintMenu
                         // Sends the inverse of the camera's current MatrixMatrixOn value, so each
                         // press toggles the switch. It is sent only when that value is marked
                         // valid, so a value never received from the camera is never inverted.
-                        app.Cna.SendMatrixMatrixOnCom(true, CommandModifier.CM_CTRL, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMatrixOn.m_value, true);
+                        app.Cna.SendMatrixMatrixOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMatrixOn.m_value, true);
                     }
                 }
                 else
                 {
-                    // When AllOn is false the camera value is not read, and an off request with
-                    // CM_NONE is sent instead of a toggle. This still happens when Initialize was
+                    // When AllOn is false the camera value is not read, and a CM_REL request is
+                    // sent, which the camera toggles. This still happens when Initialize was
                     // never given a camera number.
-                    app.Cna.SendMatrixMatrixOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendMatrixMatrixOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -219,12 +219,12 @@ namespace Telririx.RcpControls.PaintMenu
                     if ((m_panelcameraNo >= 0) &&
                         (app.Cna.CnaValueArray[m_panelcameraNo].MatrixMatrixOn.m_valid))
                     {
-                        app.Cna.SendMatrixMatrixOnCom(true, CommandModifier.CM_CTRL, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMatrixOn.m_value, true);
+                        app.Cna.SendMatrixMatrixOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].MatrixMatrixOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendMatrixMatrixOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendMatrixMatrixOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

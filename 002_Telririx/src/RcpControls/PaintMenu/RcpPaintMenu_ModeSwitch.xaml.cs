@@ -278,12 +278,12 @@ namespace Telririx.RcpControls.PaintMenu
                         // The third argument is true whenever the current power status is anything
                         // other than CPS_OFF. For example, CPS_OFF gives false, and any other
                         // status gives true.
-                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CPS_OFF), true);
+                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CPS_OFF), true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeCampwOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeCampwOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -301,12 +301,12 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_valid == true))
                     {
-                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CPS_OFF), true);
+                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CPS_OFF), true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeCampwOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeCampwOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -325,13 +325,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeTest1On.m_valid == true))
                     {
-                        app.Cna.SendModeTest1OnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeTest1OnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeTest1On.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeTest1OnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeTest1OnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -348,13 +348,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeTest1On.m_valid == true))
                     {
-                        app.Cna.SendModeTest1OnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeTest1OnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeTest1On.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeTest1OnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeTest1OnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -371,13 +371,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeTest2On.m_valid == true))
                     {
-                        app.Cna.SendModeTest2OnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeTest2OnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeTest2On.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeTest2OnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeTest2OnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -394,13 +394,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeTest2On.m_valid == true))
                     {
-                        app.Cna.SendModeTest2OnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeTest2OnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeTest2On.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeTest2OnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeTest2OnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -418,13 +418,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_valid == true))
                     {
-                        app.Cna.SendModeBarsOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeBarsOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeBarsOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeBarsOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -441,13 +441,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_valid == true))
                     {
-                        app.Cna.SendModeBarsOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeBarsOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeBarsOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeBarsOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeBarsOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -465,13 +465,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_valid == true))
                     {
-                        app.Cna.SendModeCloseOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeCloseOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeCloseOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeCloseOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -488,13 +488,13 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_valid == true))
                     {
-                        app.Cna.SendModeCloseOnCom(true, CommandModifier.CM_NO_LANE_SPECIFICATION,
+                        app.Cna.SendModeCloseOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].ModeCloseOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendModeCloseOnCom(false, CommandModifier.CM_NONE, false, true);
+                    app.Cna.SendModeCloseOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

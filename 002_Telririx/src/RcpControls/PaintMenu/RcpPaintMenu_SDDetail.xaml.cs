@@ -231,7 +231,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void Level_ChangeRel(short value)
         {
-            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.ChangeByRelativeValue, value, null, true);
+            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         /// <summary>
@@ -239,61 +239,61 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void Level_ChangeAbs(short value)
         {
-            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.ChangeToAbsoluteValue, value, null, true);
+            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         /// <summary>
-        /// Requests the default with the ChangeToDefault modifier, so the 0 passed here is not a
+        /// Requests the default with the CM_CLEAR modifier, so the 0 passed here is not a
         /// level to set.
         /// </summary>
         private void Level_Clear()
         {
-            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.ChangeToDefault, 0, null, true);
+            app.Cna.SendSDDetailLevelCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
 
         private void Limiter_ChangeRel(short value)
         {
-            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.ChangeByRelativeValue, value, null, true);
+            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         private void Limiter_ChangeAbs(short value)
         {
-            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.ChangeToAbsoluteValue, value, null, true);
+            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         private void Limiter_Clear()
         {
-            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.ChangeToDefault, 0, null, true);
+            app.Cna.SendSDDetailLimiterCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
 
         private void Crispening_ChangeRel(short value)
         {
-            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.ChangeByRelativeValue, value, null, true);
+            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         private void Crispening_ChangeAbs(short value)
         {
-            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.ChangeToAbsoluteValue, value, null, true);
+            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         private void Crispening_Clear()
         {
-            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.ChangeToDefault, 0, null, true);
+            app.Cna.SendSDDetailCrispeningCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
 
         private void LevelDep_ChangeRel(short value)
         {
-            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.ChangeByRelativeValue, value, null, true);
+            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         private void LevelDep_ChangeAbs(short value)
         {
-            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.ChangeToAbsoluteValue, value, null, true);
+            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         private void LevelDep_Clear()
         {
-            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.ChangeToDefault, 0, null, true);
+            app.Cna.SendSDDetailLevelDependCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
 
         /// <summary>

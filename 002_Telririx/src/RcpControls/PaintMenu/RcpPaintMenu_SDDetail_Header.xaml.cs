@@ -181,15 +181,15 @@ namespace Telririx.RcpControls.PaintMenu
                     //All選択は機能が異なる
                     if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_valid)
                     {
-                        app.Cna.SendSDDetailOnCom(true, CommandModifier.Absolute,
+                        app.Cna.SendSDDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    // For a single camera no value is given and the modifier is None; the value is
+                    // For a single camera no value is given and the modifier is CM_REL; the value is
                     // left to SendSDDetailOnCom.
-                    app.Cna.SendSDDetailOnCom(false, CommandModifier.None, false, true);
+                    app.Cna.SendSDDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -208,13 +208,13 @@ namespace Telririx.RcpControls.PaintMenu
                     //All選択は機能が異なる
                     if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_valid)
                     {
-                        app.Cna.SendSDDetailOnCom(true, CommandModifier.Absolute,
+                        app.Cna.SendSDDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendSDDetailOnCom(false, CommandModifier.None, false, true);
+                    app.Cna.SendSDDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

@@ -128,7 +128,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 if (app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_valid && app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value)
                 {
-                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.Relative, value);
+                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 if (app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_valid && app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value)
                 {
-                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.Absolute, value);
+                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
                 }
             }
         }
@@ -160,7 +160,7 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     if (app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_valid && app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value)
                     {
-                        app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.Absolute, rval.m_value);
+                        app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, rval.m_value);
                     }
                     return true;
                 }
@@ -178,7 +178,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 if (app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_valid && app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value)
                 {
-                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.Clear, 0);
+                    app.Cna.SendChuSaturationCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
                 }
             }
         }

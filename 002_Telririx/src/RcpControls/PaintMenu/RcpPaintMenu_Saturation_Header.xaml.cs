@@ -134,14 +134,14 @@ namespace Telririx.RcpControls.PaintMenu
                         app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value &&
                         app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_valid)
                     {
-                        app.Cna.SendChuSaturationOnCom(true, CommandModifier.Absolute, !(bool)(app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_value));
+                        app.Cna.SendChuSaturationOnCom(true, CommandModifier.CM_ABS, !(bool)(app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_value));
                     }
                 }
                 else
                 {
                     if (app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_valid && app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value)
                     {
-                        app.Cna.SendChuSaturationOnCom(false, CommandModifier.Relative, false);
+                        app.Cna.SendChuSaturationOnCom(false, CommandModifier.CM_REL, false);
                     }
                 }
             }

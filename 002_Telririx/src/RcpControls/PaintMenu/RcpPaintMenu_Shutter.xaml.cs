@@ -459,12 +459,12 @@ namespace Telririx.RcpControls.PaintMenu
             // and zero or a negative step sends 0x40, both as absolute values.
             if (value > 0)
             {
-                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.Absolute,
+                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.CM_ABS,
                             0x80, null, true);
             }
             else
             {
-                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.Absolute,
+                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.CM_ABS,
                             0x40, null, true);
             }
         }
@@ -475,7 +475,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void ECS_ChangeRel(short value)
         {
             // The step goes out unchanged as a relative change to the clear-scan frequency.
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.None, value, null, true);
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void ECS_ChangeAbs(short value)
         {
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, true);
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         /// <summary>
@@ -491,8 +491,8 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void ECS_Clear()
         {
-            // ClearValue is sent with 0 as the value.
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.ClearValue, 0, null, true);
+            // CM_CLEAR is sent with 0 as the value.
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
     }
 }

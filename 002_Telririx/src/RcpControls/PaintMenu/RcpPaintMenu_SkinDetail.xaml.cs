@@ -665,7 +665,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // Each value change goes through app.Cna with AllOn, so whether it affects other
             // cameras depends on that flag, not on this panel.
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -673,7 +673,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Level 絶対値設定
         private void Level_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -681,8 +681,8 @@ namespace Telririx.RcpControls.PaintMenu
         // Level 初期化
         private void Level_Clear()
         {
-            // Clear sends 0 as its value; the CLEAR modifier decides the result.
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            // Clear sends 0 as its value; the CM_CLEAR modifier decides the result.
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -690,7 +690,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 相対値設定
         private void Phase_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -698,7 +698,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 絶対値設定
         private void Phase_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -706,7 +706,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 初期化
         private void Phase_Clear()
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -714,7 +714,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 相対値設定
         private void Width_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -722,7 +722,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 絶対値設定
         private void Width_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -730,7 +730,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 初期化
         private void Width_Clear()
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -738,7 +738,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 相対値設定
         private void Saturation_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -746,7 +746,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 絶対値設定
         private void Saturation_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -754,7 +754,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 初期化
         private void Saturation_Clear()
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 

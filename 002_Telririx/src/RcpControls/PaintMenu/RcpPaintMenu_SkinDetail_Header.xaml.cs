@@ -171,15 +171,15 @@ namespace Telririx.RcpControls.PaintMenu
                     // is not valid yet, nothing is sent.
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].SkindetailSkinDetailOn.m_valid == true))
                     {
-                        app.Cna.SendSkindetailSkinDetailOnCom(true, CommandModifier.ABSOLUTE,
+                        app.Cna.SendSkindetailSkinDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SkindetailSkinDetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    // For one camera an ADD toggle is sent with no value, so the current state is
+                    // For one camera a CM_REL toggle is sent with no value, so the current state is
                     // not needed here.
-                    app.Cna.SendSkindetailSkinDetailOnCom(false, CommandModifier.ADD, false, true);
+                    app.Cna.SendSkindetailSkinDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -193,13 +193,13 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].SkindetailSkinDetailOn.m_valid == true))
                     {
-                        app.Cna.SendSkindetailSkinDetailOnCom(true, CommandModifier.ABSOLUTE,
+                        app.Cna.SendSkindetailSkinDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SkindetailSkinDetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendSkindetailSkinDetailOnCom(false, CommandModifier.ADD, false, true);
+                    app.Cna.SendSkindetailSkinDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

@@ -230,14 +230,14 @@ namespace Telririx.RcpControls.PaintMenu
                     // absolute. Nothing is sent while the value is not valid.
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].WhiteATWOn.m_valid == true))
                     {
-                        app.Cna.SendWhiteATWOnCom(true, CommandModifier.ABSOLUTE,
+                        app.Cna.SendWhiteATWOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].WhiteATWOn.m_value, true);
                     }
                 }
                 else
                 {
-                    // For one camera an ADD toggle is sent, with the value argument unused.
-                    app.Cna.SendWhiteATWOnCom(false, CommandModifier.ADD, false, true);
+                    // For one camera a CM_REL toggle is sent, with the value argument unused.
+                    app.Cna.SendWhiteATWOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -251,72 +251,72 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].WhiteATWOn.m_valid == true))
                     {
-                        app.Cna.SendWhiteATWOnCom(true, CommandModifier.ABSOLUTE,
+                        app.Cna.SendWhiteATWOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].WhiteATWOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendWhiteATWOnCom(false, CommandModifier.ADD, false, true);
+                    app.Cna.SendWhiteATWOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
 
 
         /// <summary>
-        /// The step is a signed relative change in ADD mode. Whether it goes to all cameras follows
+        /// The step is a signed relative change in CM_REL mode. Whether it goes to all cameras follows
         /// AllOn at the moment of sending.
         /// </summary>
         private void WhiteR_ChangeRel(short value)
         {
-            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.ADD, value, null, true);
+            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
         /// <summary>
-        /// The level is set directly in ABSOLUTE mode, with the same AllOn rule.
+        /// The level is set directly in CM_ABS mode, with the same AllOn rule.
         /// </summary>
         private void WhiteR_ChangeAbs(short value)
         {
-            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value, null, true);
+            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
         /// <summary>
-        /// CLEAR sends 0 only to fill the value argument.
+        /// CM_CLEAR sends 0 only to fill the value argument.
         /// </summary>
         private void WhiteR_Clear()
         {
-            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.CLEAR, (short)0, null, true);
+            app.Cna.SendWhiteRCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
         }
 
 
         /// <summary>
-        /// Green follows the same ADD, ABSOLUTE and CLEAR pattern as red.
+        /// Green follows the same CM_REL, CM_ABS and CM_CLEAR pattern as red.
         /// </summary>
         private void WhiteG_ChangeRel(short value)
         {
-            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.ADD, value, null, true);
+            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
         private void WhiteG_ChangeAbs(short value)
         {
-            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value, null, true);
+            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
         private void WhiteG_Clear()
         {
-            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.CLEAR, (short)0, null, true);
+            app.Cna.SendWhiteGCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
         }
 
         /// <summary>
-        /// Blue follows the same ADD, ABSOLUTE and CLEAR pattern as red.
+        /// Blue follows the same CM_REL, CM_ABS and CM_CLEAR pattern as red.
         /// </summary>
         private void WhiteB_ChangeRel(short value)
         {
-            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.ADD, value, null, true); 
+            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true); 
         }
         private void WhiteB_ChangeAbs(short value)
         {
-            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value, null, true);
+            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
         private void WhiteB_Clear()
         {
-            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.CLEAR, (short)0, null, true);
+            app.Cna.SendWhiteBCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)0, null, true);
         }
        
 

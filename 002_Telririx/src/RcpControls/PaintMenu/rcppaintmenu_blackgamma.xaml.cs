@@ -240,68 +240,68 @@ namespace Telririx.RcpControls.PaintMenu
 		{
 			// The first argument is AllOn, so the send is flagged according to the global
 			// all-cameras mode rather than this panel's camera number.
-			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.CHANGE_REL, value);
+			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.CM_REL, value);
 
 		}
 		private void BlackGammaR_ChangeAbs(short value)
 		{
 			// An absolute change sets the level to value; the relative form above adds value to
 			// the current level.
-			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.CHANGE_ABS, value);
+			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.CM_ABS, value);
 
 		}
 		private void BlackGammaR_Clear()
 		{
 			// A clear ignores the value, so zero is passed only to fill the argument.
-			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.ABS_CLEAR, (short)CommonValue.ZERO);
+			this.app.Cna. SendBlackgammaRCom(this.app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)CommonValue.ZERO);
 		}
 
 		//Black Gamma G
 		private void BlackGammaG_ChangeRel(short value)
 		{
-			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.CHANGE_REL, value);
+			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.CM_REL, value);
 
 		}
 		private void BlackGammaG_ChangeAbs(short value)
 		{
-			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.CHANGE_ABS, value);
+			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.CM_ABS, value);
 
 		}
 		private void BlackGammaG_Clear()
 		{
-			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.ABS_CLEAR, (short)CommonValue.ZERO);
+			this.app.Cna. SendBlackgammaGCom(this.app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)CommonValue.ZERO);
 		}
 
 		//Black Gamma B
 		private void BlackGammaB_ChangeRel(short value)
 		{
-			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.CHANGE_REL, value);
+			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.CM_REL, value);
 
 		}
 		private void BlackGammaB_ChangeAbs(short value)
 		{
-			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.CHANGE_ABS, value);
+			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.CM_ABS, value);
 
 		}
 		private void BlackGammaB_Clear()
 		{
-			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.ABS_CLEAR, (short)CommonValue.ZERO);
+			this.app.Cna. SendBlackgammaBCom(this.app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)CommonValue.ZERO);
 		}
 
 		//Black Gamma Master
 		private void BlackGammaMaster_ChangeRel(short value)
 		{
-			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.CHANGE_REL, value);
+			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.CM_REL, value);
 
 		}
 		private void BlackGammaMaster_ChangeAbs(short value)
 		{
-			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.CHANGE_ABS, value);
+			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.CM_ABS, value);
 
 		}
 		private void BlackGammaMaster_Clear()
 		{
-			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.ABS_CLEAR, (short)CommonValue.ZERO);
+			this.app.Cna. SendBlackgammaMasterCom(this.app.Cna.AllOn, CommandModifier.CM_CLEAR, (short)CommonValue.ZERO);
 		}
 		#endregion
 		private void ClearPanel()

@@ -162,7 +162,7 @@ namespace Telririx.RcpControls.PaintMenu
 					&& this.app.Cna.CnaValueArray[m_panelcameraNo].BlackgammaOn.m_valid)
 					{
 						this.app.Cna. SendBlackgammaOnCom(CommonValue.BOOL_TRUE, 
-							CommandModifier.CHANGE_MODE, 
+							CommandModifier.CM_ABS, 
 							!this.app.Cna.CnaValueArray[m_panelcameraNo].BlackgammaOn.m_value);
 					}
 				}
@@ -171,7 +171,7 @@ namespace Telririx.RcpControls.PaintMenu
 					// When not in all-on mode, a plain toggle is sent without reading any camera
 					// value, so it works even before state is known.
 					this.app.Cna. SendBlackgammaOnCom(CommonValue.BOOL_FALSE,
-						CommandModifier.ON_OFF_TOGGLE,
+						CommandModifier.CM_REL,
 						CommonValue.BOOL_FALSE);
 				}
 			}
@@ -189,14 +189,14 @@ namespace Telririx.RcpControls.PaintMenu
 					&& this.app.Cna.CnaValueArray[m_panelcameraNo].BlackgammaOn.m_valid)
 					{
 						this.app.Cna. SendBlackgammaOnCom(CommonValue.BOOL_TRUE, 
-							CommandModifier.CHANGE_MODE, 
+							CommandModifier.CM_ABS, 
 							!this.app.Cna.CnaValueArray[m_panelcameraNo].BlackgammaOn.m_value);
 					}
 				}
 				else
 				{
 					this.app.Cna. SendBlackgammaOnCom(CommonValue.BOOL_FALSE,
-						CommandModifier.ON_OFF_TOGGLE,
+						CommandModifier.CM_REL,
 						CommonValue.BOOL_FALSE);
 				}
 			}

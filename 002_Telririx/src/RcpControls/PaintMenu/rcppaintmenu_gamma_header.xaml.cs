@@ -166,17 +166,17 @@ namespace Telririx.RcpControls.PaintMenu
                         // This sends the opposite of the last reported value. If GammaOn was true,
                         // it sends false.
                         app.Cna.SendGammaOnCom(true,
-                                                CommandModifier.MOD_SPECIFIC,
+                                                CommandModifier.CM_ABS,
                                                 !app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_value,
                                                 true);
                     }
                 }
                 else
                 {
-                    // When AllOn is false, this command goes out with MOD_NONE and false, whatever
+                    // When AllOn is false, this command goes out with CM_REL and false, whatever
                     // camera the panel shows.
                     app.Cna.SendGammaOnCom(false,
-                                            CommandModifier.MOD_NONE,
+                                            CommandModifier.CM_REL,
                                             false,
                                             true);
                 }
@@ -193,7 +193,7 @@ namespace Telririx.RcpControls.PaintMenu
                       app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_valid)
                     {
                         app.Cna.SendGammaOnCom(true,
-                                                CommandModifier.MOD_SPECIFIC,
+                                                CommandModifier.CM_ABS,
                                                 !app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_value,
                                                 true);
                     }
@@ -201,7 +201,7 @@ namespace Telririx.RcpControls.PaintMenu
                 else
                 {
                     app.Cna.SendGammaOnCom(false,
-                                            CommandModifier.MOD_NONE,
+                                            CommandModifier.CM_REL,
                                             false,
                                             true);
                 }
