@@ -430,7 +430,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnActive_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 app.SetReserveActive(!app.Cna.CnaValueArray[m_panelcameraNo].ReservePanelActive);
             }
@@ -532,7 +532,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnBars_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendBars();
             }
@@ -577,7 +577,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnClose_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendClose();
             }
@@ -620,7 +620,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnCharacter_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendCharacter(true);
             }
@@ -722,7 +722,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnStandard_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendStandard();
             }
@@ -798,7 +798,7 @@ namespace Telririx.RcpControls.ControlPanel
         /// <param name="e">イベント引数</param>
         private void btnAWB_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendAwb();
             }

@@ -80,7 +80,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnABB_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAbb();
             }
@@ -195,7 +195,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnMasterGainUp_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
                                           CommandModifier.CM_ABS,
@@ -219,7 +219,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnMasterGainDown_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
                                             CommandModifier.CM_ABS,
@@ -242,7 +242,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnAtw_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAtw();
             }
@@ -736,7 +736,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btn5600k_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 Send5600K();
             }
@@ -778,7 +778,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnCcUp_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendCC(128);
             }
@@ -794,7 +794,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnCcDown_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendCC(64);
             }
@@ -830,7 +830,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnAutoIris_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAutoIris();
             }

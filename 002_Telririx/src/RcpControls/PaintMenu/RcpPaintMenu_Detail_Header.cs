@@ -176,11 +176,11 @@ namespace Telririx.RcpControls.PaintMenu
 
         /// <summary>
         /// Same logic as btnDetail_Click, but it acts on button-down when the trigger mode is
-        /// ClickDown.
+        /// Down.
         /// </summary>
         private void btnDetail_PreviewMouseLeftButtonDown( object sender, MouseButtonEventArgs e )
         {
-            if( app.ButtonTrigger == PcRcp.App.ButtonExecType.ClickDown )		//mouse button down only.
+            if( app.ButtonTrigger == PcRcp.App.ButtonExecType.Down )		//mouse button down only.
             {
                 {
                     if( app.Cna.AllOn )

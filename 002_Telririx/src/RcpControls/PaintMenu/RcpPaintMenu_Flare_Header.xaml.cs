@@ -219,7 +219,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // This mirrors btnFlare_Click and is used when the application is set to act on mouse
             // down; the two handlers must stay the same.
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {

@@ -199,7 +199,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void btnKnee_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // タッチクリック方式ならば
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.TouchDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 // AllOnモードならば
                 if (app.Cna.AllOn)

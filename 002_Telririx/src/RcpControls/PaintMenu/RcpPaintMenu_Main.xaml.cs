@@ -1074,7 +1074,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnActive_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.Press)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 app.SetReserveActive(!app.Cna.CnaValueArray[m_panelcameraNo].ReservePanelActive);
             }
@@ -1162,7 +1162,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnAutoIris_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.Press)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendAutoIris();
             }

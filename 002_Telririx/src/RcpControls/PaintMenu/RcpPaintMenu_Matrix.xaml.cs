@@ -640,7 +640,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonPresetMatrix_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendPresetMatrix();
 			}
@@ -692,7 +692,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonUserMatrix_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendUserMatrix();
 			}
@@ -723,7 +723,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonMultiMatrix_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendMultiMatrix();
 			}
@@ -754,7 +754,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonMatrixGate_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendMatrixGate();
 			}
@@ -790,7 +790,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonAllClear_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendAllClear();
 			}
@@ -1210,7 +1210,7 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void buttonAdaptiveMatrix_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				SendAdaptiveMatrix();
 			}

@@ -212,7 +212,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnMatrix_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn)
                 {

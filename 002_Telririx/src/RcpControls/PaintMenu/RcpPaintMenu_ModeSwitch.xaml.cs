@@ -294,7 +294,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnCamPw_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {
@@ -341,7 +341,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnTest1_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {
@@ -387,7 +387,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnTest2_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {
@@ -434,7 +434,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnBars_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {
@@ -481,7 +481,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnClose_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == Telririx.PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn == true)
                 {

@@ -199,9 +199,9 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnSDDetail_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // Mirrors btnSDDetail_Click for the MouseLeftButtonDown trigger; keep the two handlers
+            // Mirrors btnSDDetail_Click for the Down trigger; keep the two handlers
             // in step.
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn)
                 {

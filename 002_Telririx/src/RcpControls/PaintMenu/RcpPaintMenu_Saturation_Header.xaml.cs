@@ -114,7 +114,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void btnSaturation_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             App app = Application.Current as App;
-            if (app.ButtonTrigger == App.ButtonExecType.PreviewMouseStateChanged)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendSaturation();
             }

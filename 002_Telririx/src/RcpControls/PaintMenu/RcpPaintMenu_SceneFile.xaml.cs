@@ -235,7 +235,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnStore_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 app.Cna.SetSceneStoreOn();
             }
@@ -281,12 +281,12 @@ namespace Telririx.RcpControls.PaintMenu
         }
 
         /// <summary>
-        /// Same logic as SceneNo_Click, but used when the trigger mode is PreviewDown. Changes to
+        /// Same logic as SceneNo_Click, but used when the trigger mode is Down. Changes to
         /// one must be made in both.
         /// </summary>
         private void SceneNo_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.PreviewDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 RcpCustomButton sender1 = (RcpCustomButton)sender;
                 int Tag = (Int32)sender1.Tag;

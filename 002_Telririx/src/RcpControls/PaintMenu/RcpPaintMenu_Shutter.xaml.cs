@@ -422,7 +422,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void rdoShutter_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER_MOTION_MODE, true);
             }
@@ -444,7 +444,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void rdoECS_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS_MOTION_MODE, true);
             }

@@ -148,7 +148,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnShutter_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendShutterCom();
             }

@@ -549,7 +549,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // Mirror of btnGate_Click for the mouse-down trigger mode; the two conditions must
             // stay identical or one mode would behave differently.
-            if ((app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown) &&
+            if ((app.ButtonTrigger == App.ButtonExecType.Down) &&
                 (m_panelcameraNo >= 0) &&
                 (app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1GateChOn.m_valid == true))
             {
@@ -573,7 +573,7 @@ namespace Telririx.RcpControls.PaintMenu
         #region AutoHueChボタンマウスダウンイベント
         private void btnAutoHue_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendAutoHue();
             }

@@ -186,7 +186,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnSkinDetail_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 //paint
                 if (app.Cna.AllOn == true)

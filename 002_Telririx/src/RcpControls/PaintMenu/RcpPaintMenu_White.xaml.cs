@@ -244,7 +244,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnATW_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 //paint
                 if (app.Cna.AllOn == true)

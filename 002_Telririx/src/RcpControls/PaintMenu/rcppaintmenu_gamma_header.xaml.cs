@@ -185,7 +185,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnGamma_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn)
                 {
