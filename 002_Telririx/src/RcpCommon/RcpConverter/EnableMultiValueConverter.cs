@@ -130,7 +130,7 @@ namespace Telririx.RcpCommon.RcpConverter
                         // are dropped so that only the remaining checks decide. This runs after
                         // the parameter is decoded, so it overrides those flags.
                         if (val.m_valid
-                            && (val.m_value == AutoSetupStatus.AUTO_SETUP_STATUS_EXECUTING || val.m_value == AutoSetupStatus.AUTO_SETUP_STATUS_CHANGING))
+                            && (val.m_value == AutoSetupStatus.AUTO_EXECUTE || val.m_value == AutoSetupStatus.AUTO_STANDBY))
                         {
                             // Panel, IrisWhite is disabled.
                             chkPanelActive = false;
@@ -242,7 +242,7 @@ namespace Telririx.RcpCommon.RcpConverter
                 if ((isconnected && camerapower.m_valid && camerapower.m_value == CameraPowerStatus.POWERSTATUS_ON
                     && (whitemb || panel))
                     ||
-                    (autosetupstatus.m_valid && (autosetupstatus.m_value == AutoSetupStatus.AUTO_SETUP_STATUS_CHANGING || autosetupstatus.m_value == AutoSetupStatus.AUTO_SETUP_STATUS_EXECUTING))
+                    (autosetupstatus.m_valid && (autosetupstatus.m_value == AutoSetupStatus.AUTO_STANDBY || autosetupstatus.m_value == AutoSetupStatus.AUTO_EXECUTE))
                 )
                 {
                     isEnabled = true;

@@ -812,17 +812,17 @@ namespace Telririx.RcpControls.ControlPanel
                 {
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].WhiteAWB.m_value)
                     {
-                        // If a run is in progress or reports abort, a press sends STOP instead of
-                        // starting again.
-                        case AutoSetupStatus.RUN:
-                        case AutoSetupStatus.ABORT:
-                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.STOP, null, false);
+                        // If a run is in progress or waits for its cancel, a press sends AUTO_BREAK
+                        // instead of starting again.
+                        case AutoSetupStatus.AUTO_EXECUTE:
+                        case AutoSetupStatus.AUTO_CANCEL_STANDBY:
+                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK, null, false);
                             break;
-                        // After either out-of-range result, RUN is sent directly. Every other
+                        // After an NG or busy result, AUTO_EXECUTE is sent directly. Every other
                         // state goes through SendStartAwb.
-                        case AutoSetupStatus.OUT_OF_RANGER:
-                        case AutoSetupStatus.OUT_OF_RANGEG:
-                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.RUN, null, false);
+                        case AutoSetupStatus.AUTO_NG:
+                        case AutoSetupStatus.AUTO_BUSY:
+                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
                             break;
                         default:
                             SendStartAwb();

@@ -22,14 +22,14 @@ namespace Telririx.RcpControls.ControlPanel
         {
             // Sends the start request before any dialog is shown, so the cameras are already in
             // the start state while the user is asked to confirm; each path below then sends
-            // exactly one follow-up, either on or cancel.
+            // exactly one follow-up, either execute or cancel.
             app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                    AutoSetupStatus.CnaAwbStart,
+                                    AutoSetupStatus.AUTO_START,
                                     null,
                                     false);
 
             // When the "don't ask again" setting has been chosen, the confirmation is skipped and
-            // the on command follows the start immediately.
+            // the execute command follows the start immediately.
             if (app.AutoSetupDialogShowing)
             {
                 RcpControls.RcpWindows.RcpCheckWindow cwd = new RcpControls.RcpWindows.RcpCheckWindow();
@@ -47,7 +47,7 @@ namespace Telririx.RcpControls.ControlPanel
                     app.AutoSetupDialogShowing = !cwd.CheckBoxIsChecked;
 
                     app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbOn,
+                                            AutoSetupStatus.AUTO_EXECUTE,
                                             null,
                                             false);
                 }
@@ -56,7 +56,7 @@ namespace Telririx.RcpControls.ControlPanel
                     // Closing or cancelling the dialog sends cancel, which withdraws the start
                     // request that has already gone out.
                     app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbCancel,
+                                            AutoSetupStatus.AUTO_BREAK,
                                             null,
                                             false);
                 }
@@ -64,7 +64,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                        AutoSetupStatus.CnaAwbOn,
+                                        AutoSetupStatus.AUTO_EXECUTE,
                                         null,
                                         false);
             }
@@ -97,23 +97,21 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.Cna.CnaValueArray[m_panelcameraNo].BlackABB.m_valid)
                 {
                     // The button steps a state machine from the selected camera's reported status:
-                    // a press while confirming or executing cancels, a press while on or waiting
-                    // moves to confirm, and any other status starts a new run.
+                    // a press while executing cancels, a press while waiting (AUTO_STANDBY) sends
+                    // execute, and any other status starts a new run.
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].BlackABB.m_value)
                     {
-                        case AutoSetupStatus.CnaAwbConfirm:
-                        case AutoSetupStatus.CnaAwbExec:
+                        case AutoSetupStatus.AUTO_EXECUTE:
                             // The command goes to all cameras when AllOn is set, but the branch is
                             // chosen from the state of the panel camera alone.
                             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                                    AutoSetupStatus.CnaAwbCancel,
+                                                    AutoSetupStatus.AUTO_BREAK,
                                                     null,
                                                     false);
                             break;
-                        case AutoSetupStatus.CnaAwbOn:
-                        case AutoSetupStatus.CnaAwbWait:
+                        case AutoSetupStatus.AUTO_STANDBY:
                             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                                    AutoSetupStatus.CnaAwbConfirm,
+                                                    AutoSetupStatus.AUTO_EXECUTE,
                                                     null,
                                                     false);
                             break;
@@ -134,7 +132,7 @@ namespace Telririx.RcpControls.ControlPanel
             // The sequence mirrors SendStartAwb, using the black balance command instead of the
             // white one.
             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                    AutoSetupStatus.CnaAwbStart,
+                                    AutoSetupStatus.AUTO_START,
                                     null,
                                     false);
 
@@ -155,14 +153,14 @@ namespace Telririx.RcpControls.ControlPanel
                     app.AutoSetupDialogShowing = !cwd.CheckBoxIsChecked;
 
                     app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbOn,
+                                            AutoSetupStatus.AUTO_EXECUTE,
                                             null,
                                             false);
                 }
                 else
                 {
                     app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbCancel,
+                                            AutoSetupStatus.AUTO_BREAK,
                                             null,
                                             false);
                 }
@@ -170,7 +168,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                        AutoSetupStatus.CnaAwbOn,
+                                        AutoSetupStatus.AUTO_EXECUTE,
                                         null,
                                         false);
             }

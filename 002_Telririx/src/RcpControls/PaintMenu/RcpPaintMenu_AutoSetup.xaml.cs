@@ -228,9 +228,9 @@ namespace Telririx.RcpControls.PaintMenu
         }
 
         /// <summary>
-        /// Toggles by the current status: Off or Good arms it (On), Execute or PLock cancels it
-        /// (Off), and any other valid status starts a run. With no valid status it also starts a
-        /// run.
+        /// Toggles by the current status: AUTO_BREAK or AUTO_OK resets it (AUTO_RESET_STATUS),
+        /// AUTO_EXECUTE or AUTO_STANDBY breaks it (AUTO_BREAK), and any other valid status starts
+        /// a run. With no valid status it also starts a run.
         /// </summary>
         private void SendAwb()
         {
@@ -240,15 +240,15 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].WhiteAWB.m_value)
                     {
-                        case AutoSetupStatus.Off:
-                        case AutoSetupStatus.Good:
+                        case AutoSetupStatus.AUTO_BREAK:
+                        case AutoSetupStatus.AUTO_OK:
                             // Sends with AllOn rather than the panel camera number, so the target
                             // comes from that flag and not from m_panelcameraNo.
-                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);
+                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);
                             break;
-                        case AutoSetupStatus.Execute:
-                        case AutoSetupStatus.PLock:
-                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.Off, null, false);
+                        case AutoSetupStatus.AUTO_EXECUTE:
+                        case AutoSetupStatus.AUTO_STANDBY:
+                            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK, null, false);
                             break;
                         default:
                             SendStartAwb();
@@ -264,9 +264,9 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void SendStartAwb()
         {
-            // Start is sent before the confirmation dialog, so the camera is already in Start
+            // AUTO_START is sent before the confirmation dialog, so the camera is already started
             // while the dialog is open.
-            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.Start, null, false);
+            app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_START, null, false);
             if (app.AutoSetupDialogShowing)
             {
                 RcpCheckWindow rcpResultWindow = new RcpCheckWindow();
@@ -276,25 +276,25 @@ namespace Telririx.RcpControls.PaintMenu
                 rcpResultWindow.MessageText = (string)Application.Current.FindResource("AutoSetupInquireMessage");
                 rcpResultWindow.CheckBoxMessage = (string)Application.Current.FindResource("AutoSetupCheckBoxMessage");
                 rcpResultWindow.CheckBoxIsChecked = false;
-                // ShowDialog blocks here. OK sends Execute; Cancel or closing the dialog returns
-                // the status to On. Ticking the box on OK hides the dialog for later runs on all
-                // three auto setup kinds, because they share the flag.
+                // ShowDialog blocks here. OK sends AUTO_EXECUTE; Cancel or closing the dialog
+                // resets the status (AUTO_RESET_STATUS). Ticking the box on OK hides the dialog for
+                // later runs on all three auto setup kinds, because they share the flag.
                 if (rcpResultWindow.ShowDialog() == true)
                 {
                     // Only an OK answer updates the flag; cancelling leaves the dialog enabled
                     // even if the box was ticked.
                     app.AutoSetupDialogShowing = !rcpResultWindow.CheckBoxIsChecked;
-                    app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                    app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
                 }
                 else
                 {
-                    app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);               
+                    app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);               
                 }
             }
             else
             {
-                // With the dialog turned off, Start is followed at once by Execute.
-                app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                // With the dialog turned off, AUTO_START is followed at once by AUTO_EXECUTE.
+                app.Cna.SendWhiteAWBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
             }            
         }
 
@@ -326,13 +326,13 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].BlackABB.m_value)
                     {
-                        case AutoSetupStatus.Off:
-                        case AutoSetupStatus.Good:
-                            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);
+                        case AutoSetupStatus.AUTO_BREAK:
+                        case AutoSetupStatus.AUTO_OK:
+                            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);
                             break;
-                        case AutoSetupStatus.Execute:
-                        case AutoSetupStatus.PLock:               
-                            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.Off, null, false);
+                        case AutoSetupStatus.AUTO_EXECUTE:
+                        case AutoSetupStatus.AUTO_STANDBY:               
+                            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK, null, false);
                             break;
                         default:                                        
                             SendStartAbb();
@@ -347,12 +347,12 @@ namespace Telririx.RcpControls.PaintMenu
         }
 
         /// <summary>
-        /// Same Start, confirm, then Execute or On sequence as SendStartAwb, using the black
+        /// Same start, confirm, then execute or reset sequence as SendStartAwb, using the black
         /// balance command.
         /// </summary>
         private void SendStartAbb()
         {
-            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.Start, null, false);
+            app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_START, null, false);
             if (app.AutoSetupDialogShowing)
             {
                 RcpCheckWindow rcpResultWindow = new RcpCheckWindow();
@@ -365,16 +365,16 @@ namespace Telririx.RcpControls.PaintMenu
                 if (rcpResultWindow.ShowDialog() == true)
                 {
                     app.AutoSetupDialogShowing = !rcpResultWindow.CheckBoxIsChecked;
-                    app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                    app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
                 }
                 else
                 {
-                    app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);                
+                    app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);                
                 }
             }
             else
             {
-                app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                app.Cna.SendBlackABBCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
             }
         }
 
@@ -407,13 +407,13 @@ namespace Telririx.RcpControls.PaintMenu
                 {
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].ModeLevel.m_value)
                     {
-                        case AutoSetupStatus.Off:
-                        case AutoSetupStatus.Good:
-                            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);
+                        case AutoSetupStatus.AUTO_BREAK:
+                        case AutoSetupStatus.AUTO_OK:
+                            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);
                             break;
-                        case AutoSetupStatus.Execute:
-                        case AutoSetupStatus.PLock:
-                            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.Off, null, false);
+                        case AutoSetupStatus.AUTO_EXECUTE:
+                        case AutoSetupStatus.AUTO_STANDBY:
+                            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK, null, false);
                             break;
                         default:
                             SendStartAutoLevel();
@@ -428,12 +428,12 @@ namespace Telririx.RcpControls.PaintMenu
         }
 
         /// <summary>
-        /// Same Start, confirm, then Execute or On sequence as SendStartAwb, using the level
+        /// Same start, confirm, then execute or reset sequence as SendStartAwb, using the level
         /// command.
         /// </summary>
         private void SendStartAutoLevel()
         {
-            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.Start, null, false);
+            app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_START, null, false);
             if (app.AutoSetupDialogShowing)
             {
                 RcpCheckWindow rcpResultWindow = new RcpCheckWindow();
@@ -446,16 +446,16 @@ namespace Telririx.RcpControls.PaintMenu
                 if (rcpResultWindow.ShowDialog() == true)
                 {
                     app.AutoSetupDialogShowing = !rcpResultWindow.CheckBoxIsChecked;
-                    app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                    app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
                 }
                 else
                 {
-                    app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.On, null, false);      
+                    app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS, null, false);      
                 }
             }
             else
             {
-                app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.Execute, null, false);
+                app.Cna.SendModeLevelCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE, null, false);
             }
         }
 

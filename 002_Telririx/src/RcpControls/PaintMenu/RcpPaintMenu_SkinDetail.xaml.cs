@@ -120,11 +120,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueボタンとコマンド値を関連付け
-                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //	6. (ボタン：押下)        => (コマンド：AutoHueChCom : START/END/CANCEL/CONTINUE)
                 //----------------------------
                 if (BindingOperations.IsDataBound(btnAutoHue, FrameworkElement.StyleProperty))
@@ -139,11 +139,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueラベルとコマンド値を関連付け
-                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 if (BindingOperations.IsDataBound(lblAutoHue, ContentControl.ContentProperty))
                 {
@@ -258,11 +258,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueボタン表示
-                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 Binding ahBinding;
                 ahBinding = new Binding();
@@ -289,11 +289,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueラベル表示
-                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 Binding lahBinding;
                 lahBinding = new Binding();
@@ -593,32 +593,30 @@ namespace Telririx.RcpControls.PaintMenu
                 if (true == app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1AutoHueCh.m_valid)
                 {
                     // The button's meaning follows the camera's current status: a finished normal
-                    // result (CS_OK_N or CS_SAVED_N) is stopped, a finished adjusted result
-                    // (CS_OK_A or CS_SAVED_A) is cancelled, and every other status, including any
-                    // status not listed here, starts a new run.
+                    // result (AUTO_OK, also when saved) is stopped, a finished adjusted result
+                    // waiting to be taken (AUTO_STANDBY, also when saved) is cancelled, and every
+                    // other status, including any status not listed here, starts a new run.
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1AutoHueCh.m_value)
                     {
-                        case AutoSetupStatus.CS_OK_N:
-                        case AutoSetupStatus.CS_SAVED_N:
+                        case AutoSetupStatus.AUTO_OK:
                             // 状態が以下の場合はStop
-                            //  2. (パレット２枚目)      <= (値：Skindetail1AutoHueCh == CS_OK_N)
-                            //  4. (パレット４枚目)      <= (値：Skindetail1AutoHueCh == CS_SAVED_N)
-                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_STOP);
+                            //  2. (パレット２枚目)      <= (値：Skindetail1AutoHueCh == AUTO_OK)
+                            //  4. (パレット４枚目)      <= (値：Skindetail1AutoHueCh == AUTO_OK、保存済み)
+                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK);
                             break;
-                        case AutoSetupStatus.CS_OK_A:
-                        case AutoSetupStatus.CS_SAVED_A:
+                        case AutoSetupStatus.AUTO_STANDBY:
                             // 状態が以下の場合はCancel
-                            //  3. (パレット３枚目)      <= (値：Skindetail1AutoHueCh == CS_OK_A)
-                            //  5. (パレット５枚目)      <= (値：Skindetail1AutoHueCh == CS_SAVED_A)
-                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_CANCEL);
+                            //  3. (パレット３枚目)      <= (値：Skindetail1AutoHueCh == AUTO_STANDBY)
+                            //  5. (パレット５枚目)      <= (値：Skindetail1AutoHueCh == AUTO_STANDBY、保存済み)
+                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS);
                             break;
                         default:
                             // 状態が以下の場合はStart
-                            //  1. (パレット１枚目)      <= (値：Skindetail1AutoHueCh == CS_NG)
-                            //  4. (パレット３枚目＋赤)  <= (値：Skindetail1AutoHueCh == CS_CANCELED)
-                            //  6. (パレット７枚目)      <= (値：Skindetail1AutoHueCh == CS_BREAK_N)
-                            //  7. (パレット８枚目)      <= (値：Skindetail1AutoHueCh == CS_STOP)
-                            //  8. (パレット９枚目)      <= (値：Skindetail1AutoHueCh == CS_BREAK_A)
+                            //  1. (パレット１枚目)      <= (値：Skindetail1AutoHueCh == AUTO_NG)
+                            //  4. (パレット３枚目＋赤)  <= (値：Skindetail1AutoHueCh == AUTO_RESET_STATUS)
+                            //  6. (パレット７枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
+                            //  7. (パレット８枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
+                            //  8. (パレット９枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
                             SendStartAutoHue();
                             break;
                     }
@@ -638,7 +636,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void SendStartAutoHue()
         {
             // 「開始」コマンドを送信
-            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_START);
+            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_START);
 
             string caption = (string)Application.Current.FindResource("InquireCaption");
             string mes = (string)Application.Current.FindResource("AutoHueInquireMessage");
@@ -649,12 +647,12 @@ namespace Telririx.RcpControls.PaintMenu
             if (RcpMessageBoxBlackWindow.ShowV(mes, caption, "Start", "Cancel", null, MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 // OKが押されたら「継続」コマンドを送信
-                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_CONTINUE);
+                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE);
             }
             else
             {
                 // それ以外は「停止」コマンドを送信
-                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_STOP);
+                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK);
             }
         }
         #endregion
