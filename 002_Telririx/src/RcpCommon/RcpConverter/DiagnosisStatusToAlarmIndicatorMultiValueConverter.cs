@@ -39,8 +39,8 @@ namespace Telririx.RcpCommon.RcpConverter
                         {
                             // Down, lost line and same address are the statuses that light the
                             // alarm; any other status leaves it off.
-                            if ((m_diagnosys_status.m_valid && ( (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_DOWN) || (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_LOST_LINE)  || (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_SAME_ADDRESS)))
-                                || (pad_diagnosys_status.m_valid && ((pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_DOWN) || (pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_LOST_LINE) || (pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DS_SAME_ADDRESS)))
+                            if ((m_diagnosys_status.m_valid && ( (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_DOWN) || (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_LOST_LINE)  || (m_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_SAME_ADDRESS)))
+                                || (pad_diagnosys_status.m_valid && ((pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_DOWN) || (pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_LOST_LINE) || (pad_diagnosys_status.m_value[i].m_status == DiagnosisStatus.DIAG_SAME_ADDRESS)))
                                 )
                             {
                                 visiable = true;

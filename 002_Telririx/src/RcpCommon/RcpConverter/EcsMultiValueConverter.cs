@@ -6,7 +6,7 @@ using System.Linq;
 namespace Telririx.RcpCommon.RcpConverter {
     /// <summary>
     /// MultiBinding converter that produces the scan frequency text. values[0] is the setting; the
-    /// format comes from the parameter or values[1]. NTSC, PAL-M and PAL use the string tables, and
+    /// format comes from the parameter or values[1]. NTSC and PAL use the string tables, and
     /// every other format in ecs_info_table is calculated and rounded.
     /// </summary>
     public class EcsMultiValueConverter : IMultiValueConverter {
@@ -537,7 +537,7 @@ namespace Telririx.RcpCommon.RcpConverter {
             // values[0] must hold a CnaShortValue. Any other type throws InvalidCastException
             // here.
             CnaShortValue value = (CnaShortValue)values[0];
-            CHU_BloadCastFormatType vf = CHU_BloadCastFormatType.mft_null;
+            CHU_BloadCastFormatType vf = CHU_BloadCastFormatType.BCF_UNDEFINITION;
             // A non-null converter parameter takes precedence, and then values[1] is never read. A
             // MultiBinding with a fixed format can therefore pass only the setting.
             if (parameter != null) {
@@ -548,21 +548,19 @@ namespace Telririx.RcpCommon.RcpConverter {
 
             string str = "";
             // An invalid value returns the empty string, not ecs_null_str. On screen this is
-            // distinct from the four spaces shown for mft_null.
+            // distinct from the four spaces shown for BCF_UNDEFINITION.
             if (value.m_valid) {
 
                 switch (vf) {
-                    case CHU_BloadCastFormatType.mft_null:
+                    case CHU_BloadCastFormatType.BCF_UNDEFINITION:
                         str = ecs_null_str;
                         break;
 
-                    case CHU_BloadCastFormatType.mft_unknown:
+                    case CHU_BloadCastFormatType.BCF_UNKNOWN:
                         str = ecs_unknown_str;
                         break;
 
-                    case CHU_BloadCastFormatType.mft_ntsc:
-                    // PAL-M uses the NTSC table, not the PAL one.
-                    case CHU_BloadCastFormatType.mft_pal_m:
+                    case CHU_BloadCastFormatType.BCF_NTSC:
                         // This range check is the only guard on the array index. Both lookup
                         // tables must hold at least ECS_NTSC_MAX + 1 and ECS_PAL_MAX + 1 entries
                         // (1024), or an in-range setting would throw.
@@ -573,7 +571,7 @@ namespace Telririx.RcpCommon.RcpConverter {
                         }
                         break;
 
-                    case CHU_BloadCastFormatType.mft_pal:
+                    case CHU_BloadCastFormatType.BCF_PAL:
                         if (value.m_value >= (int)ECS_RANGE.ECS_PAL_MIN && value.m_value <= (int)ECS_RANGE.ECS_PAL_MAX) {
                             str = ecs_freq_pal[value.m_value];
                         } else {

@@ -60,7 +60,7 @@ namespace Telririx.RcpCommon.RcpConverter
             if (chkCampw)
             {
                 CnaCameraPowerStatusValue statusCamPw = (CnaCameraPowerStatusValue)values[2];
-                campw = (statusCamPw.m_valid && statusCamPw.m_value == CameraPowerStatus.POWERSTATUS_ON);
+                campw = (statusCamPw.m_valid && statusCamPw.m_value == CameraPowerStatus.CAMPW_ON);
             }
 
             // check valid.
@@ -239,7 +239,7 @@ namespace Telririx.RcpCommon.RcpConverter
                 // active, or independently while auto-setup is executing or changing. The second
                 // branch keeps a running auto-setup enabled even when the connection or power
                 // check fails.
-                if ((isconnected && camerapower.m_valid && camerapower.m_value == CameraPowerStatus.POWERSTATUS_ON
+                if ((isconnected && camerapower.m_valid && camerapower.m_value == CameraPowerStatus.CAMPW_ON
                     && (whitemb || panel))
                     ||
                     (autosetupstatus.m_valid && (autosetupstatus.m_value == AutoSetupStatus.AUTO_STANDBY || autosetupstatus.m_value == AutoSetupStatus.AUTO_EXECUTE))

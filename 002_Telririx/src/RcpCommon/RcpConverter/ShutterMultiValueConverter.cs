@@ -147,7 +147,7 @@ namespace Telririx.RcpCommon.RcpConverter
             CnaByteValue valueRef = (CnaByteValue)values[0];
             bool formatEnable = (bool)values[1];
 
-            CHU_BloadCastFormatType formatType = CHU_BloadCastFormatType.BSF_NON_BLOADCAST;
+            CHU_BloadCastFormatType formatType = CHU_BloadCastFormatType.BCF_UNKNOWN;
 
             if (parameter != null)
             {

@@ -160,7 +160,7 @@ namespace Telririx.RcpControls.PaintMenu
 
                 rdoShutterCheckmarkIsVisibleBinding.Converter = new ShutterModeMultiValueConverter();
                 // The checkmark is shown when the converter matches the shutter motion mode.
-                rdoShutterCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.SHUTTER_MOTION_MODE;
+                rdoShutterCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.SHUTTER;
                 rdoShutterCheckmarkIsVisibleBinding.Mode = System.Windows.Data.BindingMode.OneWay;
                 System.Windows.Data.BindingOperations.SetBinding(rdoShutter, 
                     RcpCustomButton.CheckmarkIsVisibleProperty, 
@@ -203,7 +203,7 @@ namespace Telririx.RcpControls.PaintMenu
                 rdoECSCheckmarkIsVisibleBinding.Converter = new ShutterModeMultiValueConverter();
                 // Same three inputs as rdoShutter; the checkmark is shown for the clear-scan
                 // motion mode.
-                rdoECSCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.ECS_MOTION_MODE;
+                rdoECSCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.ECS;
                 rdoECSCheckmarkIsVisibleBinding.Mode = System.Windows.Data.BindingMode.OneWay;
                 System.Windows.Data.BindingOperations.SetBinding(rdoECS, 
                     RcpCustomButton.CheckmarkIsVisibleProperty, rdoECSCheckmarkIsVisibleBinding);
@@ -413,7 +413,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 // The mode is sent to all cameras when AllOn is set, otherwise to the selected
                 // camera.
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER, true);
             }
         }
 
@@ -424,7 +424,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER, true);
             }
         }
 
@@ -435,7 +435,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Click)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS, true);
             }
         }
 
@@ -446,7 +446,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS, true);
             }
         }
 
