@@ -880,7 +880,7 @@ namespace Telririx.PcRcp
         /// pointer X 55, selection 0..200 gives xx 50 and maxWidth 100, so the value is 0.5 * 200 +
         /// 0 = 100. The cast to short truncates toward zero.
         /// </summary>
-        public static short GetSliderCommandData(RcpCustomImageSlider sld, MouseEventArgs e, int size, int center)
+        public static short GetSliderCommandData(RcpCustomImageSlider sld, MouseEventArgs e, double size, double center)
         {
             short data = 0;
 
@@ -938,7 +938,7 @@ namespace Telririx.PcRcp
         /// Same mapping as above, with offset added to X on a horizontal slider and subtracted from
         /// Y on a vertical one.
         /// </summary>
-        public static short GetSliderCommandData(RcpCustomImageSlider sld, MouseEventArgs e, double offset, int size, int center)
+        public static short GetSliderCommandData(RcpCustomImageSlider sld, MouseEventArgs e, double offset, double size, double center)
         {
             short data = 0;
 
