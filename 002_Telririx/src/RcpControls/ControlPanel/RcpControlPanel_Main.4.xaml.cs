@@ -22,14 +22,14 @@ namespace Telririx.RcpControls.ControlPanel
         {
             // Sends the start request before any dialog is shown, so the cameras are already in
             // the start state while the user is asked to confirm; each path below then sends
-            // exactly one follow-up, either on or cancel.
+            // exactly one follow-up, either execute or cancel.
             app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                    AutoSetupStatus.CnaAwbStart,
+                                    AutoSetupStatus.AUTO_START,
                                     null,
                                     false);
 
             // When the "don't ask again" setting has been chosen, the confirmation is skipped and
-            // the on command follows the start immediately.
+            // the execute command follows the start immediately.
             if (app.AutoSetupDialogShowing)
             {
                 RcpControls.RcpWindows.RcpCheckWindow cwd = new RcpControls.RcpWindows.RcpCheckWindow();
@@ -47,7 +47,7 @@ namespace Telririx.RcpControls.ControlPanel
                     app.AutoSetupDialogShowing = !cwd.CheckBoxIsChecked;
 
                     app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbOn,
+                                            AutoSetupStatus.AUTO_EXECUTE,
                                             null,
                                             false);
                 }
@@ -56,7 +56,7 @@ namespace Telririx.RcpControls.ControlPanel
                     // Closing or cancelling the dialog sends cancel, which withdraws the start
                     // request that has already gone out.
                     app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbCancel,
+                                            AutoSetupStatus.AUTO_BREAK,
                                             null,
                                             false);
                 }
@@ -64,7 +64,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendWhiteAWBCom(app.Cna.AllOn,
-                                        AutoSetupStatus.CnaAwbOn,
+                                        AutoSetupStatus.AUTO_EXECUTE,
                                         null,
                                         false);
             }
@@ -80,7 +80,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnABB_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAbb();
             }
@@ -97,23 +97,21 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.Cna.CnaValueArray[m_panelcameraNo].BlackABB.m_valid)
                 {
                     // The button steps a state machine from the selected camera's reported status:
-                    // a press while confirming or executing cancels, a press while on or waiting
-                    // moves to confirm, and any other status starts a new run.
+                    // a press while executing cancels, a press while waiting (AUTO_STANDBY) sends
+                    // execute, and any other status starts a new run.
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].BlackABB.m_value)
                     {
-                        case AutoSetupStatus.CnaAwbConfirm:
-                        case AutoSetupStatus.CnaAwbExec:
+                        case AutoSetupStatus.AUTO_EXECUTE:
                             // The command goes to all cameras when AllOn is set, but the branch is
                             // chosen from the state of the panel camera alone.
                             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                                    AutoSetupStatus.CnaAwbCancel,
+                                                    AutoSetupStatus.AUTO_BREAK,
                                                     null,
                                                     false);
                             break;
-                        case AutoSetupStatus.CnaAwbOn:
-                        case AutoSetupStatus.CnaAwbWait:
+                        case AutoSetupStatus.AUTO_STANDBY:
                             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                                    AutoSetupStatus.CnaAwbConfirm,
+                                                    AutoSetupStatus.AUTO_EXECUTE,
                                                     null,
                                                     false);
                             break;
@@ -134,7 +132,7 @@ namespace Telririx.RcpControls.ControlPanel
             // The sequence mirrors SendStartAwb, using the black balance command instead of the
             // white one.
             app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                    AutoSetupStatus.CnaAwbStart,
+                                    AutoSetupStatus.AUTO_START,
                                     null,
                                     false);
 
@@ -155,14 +153,14 @@ namespace Telririx.RcpControls.ControlPanel
                     app.AutoSetupDialogShowing = !cwd.CheckBoxIsChecked;
 
                     app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbOn,
+                                            AutoSetupStatus.AUTO_EXECUTE,
                                             null,
                                             false);
                 }
                 else
                 {
                     app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                            AutoSetupStatus.CnaAwbCancel,
+                                            AutoSetupStatus.AUTO_BREAK,
                                             null,
                                             false);
                 }
@@ -170,7 +168,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendBlackABBCom(app.Cna.AllOn,
-                                        AutoSetupStatus.CnaAwbOn,
+                                        AutoSetupStatus.AUTO_EXECUTE,
                                         null,
                                         false);
             }
@@ -186,7 +184,7 @@ namespace Telririx.RcpControls.ControlPanel
                 // A fixed byte of 128 means up and 64 means down; the same pair is used by the CC
                 // buttons, and no absolute gain value is ever sent from here.
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)128,
                                           null,
                                           false);
@@ -195,10 +193,10 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnMasterGainUp_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)128,
                                           null,
                                           false);
@@ -210,7 +208,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Click)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                          CommandModifier.WriteData,
+                                          CommandModifier.CM_ABS,
                                           (byte)64,
                                           null,
                                           false);
@@ -219,10 +217,10 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnMasterGainDown_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 app.Cna.SendGainMasterCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             (byte)64,
                                             null,
                                             false);
@@ -242,7 +240,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnAtw_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAtw();
             }
@@ -258,17 +256,17 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].WhiteATWOn.m_valid)
                 {
                     app.Cna.SendWhiteATWOnCom(true,
-                                              CommandModifier.WriteData,
+                                              CommandModifier.CM_ABS,
                                               !app.Cna.CnaValueArray[this.m_panelcameraNo].WhiteATWOn.m_value,
                                               true);
                 }
             }
             else
             {
-                // Without AllOn, a plain Write with a placeholder value of false is sent instead
+                // Without AllOn, a plain CM_REL with a placeholder value of false is sent instead
                 // of an explicit value.
                 app.Cna.SendWhiteATWOnCom(false,
-                                          CommandModifier.Write,
+                                          CommandModifier.CM_REL,
                                           false,
                                           true);
             }
@@ -279,10 +277,10 @@ namespace Telririx.RcpControls.ControlPanel
         //---------------------------------------------
         private void WhiteRed_ChangeRel(short value)
         {
-            // Relative change from a step control: Write with a signed delta, whereas the slider
-            // handlers send an absolute WriteData position.
+            // Relative change from a step control: CM_REL with a signed delta, whereas the slider
+            // handlers send an absolute CM_ABS position.
             app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -316,7 +314,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -335,12 +333,12 @@ namespace Telririx.RcpControls.ControlPanel
         private void sldWhiteRed_PreviewMouseMove(object sender, MouseEventArgs e)
         {
             // Every move during capture sends a command, so a drag produces a continuous stream of
-            // WriteData messages; moves without capture fall through to default handling.
+            // CM_ABS messages; moves without capture fall through to default handling.
             if (sldWhiteRed.IsMouseCaptured == true)
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -358,7 +356,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteBlue_ChangeRel(short value)
         {
             app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -385,7 +383,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -407,7 +405,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendWhiteBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldWhiteBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -425,7 +423,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterWhiteGain_ChangeRel(short value)
         {
             app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                        CommandModifier.Write,
+                                        CommandModifier.CM_REL,
                                         value,
                                         null,
                                         false);
@@ -452,7 +450,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             RcpWindow.GetSliderCommandData(sldMasterWhiteGain, e, 19.0, 8),
                                             null,
                                             false);
@@ -474,7 +472,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendGainMasterDbCom(app.Cna.AllOn,
-                                            CommandModifier.WriteData,
+                                            CommandModifier.CM_ABS,
                                             RcpWindow.GetSliderCommandData(sldMasterWhiteGain, e, 19.0, 8),
                                             null,
                                             false);
@@ -492,7 +490,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackRed_ChangeRel(short value)
         {
             app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -519,7 +517,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -541,7 +539,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackRCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackRed, e, 19.0, 8),
                                       null,
                                       false);
@@ -559,7 +557,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackBlue_ChangeRel(short value)
         {
             app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                  CommandModifier.Write,
+                                  CommandModifier.CM_REL,
                                   value,
                                   null,
                                   false);
@@ -586,7 +584,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -608,7 +606,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackBCom(app.Cna.AllOn,
-                                      CommandModifier.WriteData,
+                                      CommandModifier.CM_ABS,
                                       RcpWindow.GetSliderCommandData(sldBlackBlue, e, 19.0, 8),
                                       null,
                                       false);
@@ -631,7 +629,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.SDDetailControl)
             {
                 app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                             CommandModifier.Write,
+                                             CommandModifier.CM_REL,
                                              value,
                                              null,
                                              false);
@@ -639,7 +637,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                           CommandModifier.Write,
+                                           CommandModifier.CM_REL,
                                            value,
                                            null,
                                            false);
@@ -669,7 +667,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.SDDetailControl)
                 {
                     app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                  null,
                                                  false);
@@ -677,7 +675,7 @@ namespace Telririx.RcpControls.ControlPanel
                 else
                 {
                     app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                               CommandModifier.WriteData,
+                                               CommandModifier.CM_ABS,
                                                RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                null,
                                                false);
@@ -702,7 +700,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (app.SDDetailControl)
                 {
                     app.Cna.SendSDDetailLevelCom(app.Cna.AllOn,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                  null,
                                                  false);
@@ -710,7 +708,7 @@ namespace Telririx.RcpControls.ControlPanel
                 else
                 {
                     app.Cna.SendDetailLevelCom(app.Cna.AllOn,
-                                               CommandModifier.WriteData,
+                                               CommandModifier.CM_ABS,
                                                RcpWindow.GetSliderCommandData(sldDetail, e, 19.0, 8),
                                                null,
                                                false);
@@ -736,7 +734,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btn5600k_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 Send5600K();
             }
@@ -751,7 +749,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].Filter5600KOn.m_valid)
                 {
                     app.Cna.SendFilter5600kOnCom(true,
-                                                 CommandModifier.WriteData,
+                                                 CommandModifier.CM_ABS,
                                                  !app.Cna.CnaValueArray[this.m_panelcameraNo].Filter5600KOn.m_value,
                                                  false);
                 }
@@ -759,7 +757,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendFilter5600kOnCom(false,
-                                             CommandModifier.Write,
+                                             CommandModifier.CM_REL,
                                              false,
                                              false);
             }
@@ -778,7 +776,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnCcUp_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendCC(128);
             }
@@ -794,7 +792,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnCcDown_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendCC(64);
             }
@@ -806,12 +804,12 @@ namespace Telririx.RcpControls.ControlPanel
             // unknown, so the CC command is never sent while filter control might still be on.
             if (!app.Cna.CnaValueArray[m_panelcameraNo].FilterCtrlOn.m_valid || app.Cna.CnaValueArray[m_panelcameraNo].FilterCtrlOn.m_value)
             {
-                app.Cna.SendFilterCtrlOnCom(false, CommandModifier.WriteData, false, false);
+                app.Cna.SendFilterCtrlOnCom(false, CommandModifier.CM_ABS, false, false);
             }
             // CC is always sent with false for the first argument, unlike the gain buttons, which
             // follow AllOn.
             app.Cna.SendFilterCcCom(false,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     data,
                                     null,
                                     false);
@@ -830,7 +828,7 @@ namespace Telririx.RcpControls.ControlPanel
 
         private void btnAutoIris_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 SendAutoIris();
             }
@@ -843,7 +841,7 @@ namespace Telririx.RcpControls.ControlPanel
                 if (0 <= this.m_panelcameraNo && app.Cna.CnaValueArray[this.m_panelcameraNo].AutoIrisOn.m_valid)
                 {
                     app.Cna.SendIrisAutoIrisOnCom(true,
-                                                  CommandModifier.WriteData,
+                                                  CommandModifier.CM_ABS,
                                                   !app.Cna.CnaValueArray[this.m_panelcameraNo].AutoIrisOn.m_value,
                                                   false);
                 }
@@ -851,7 +849,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendIrisAutoIrisOnCom(false,
-                                              CommandModifier.Write,
+                                              CommandModifier.CM_REL,
                                               false,
                                               false);
             }
@@ -863,7 +861,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void Iris_ChangeRel(short value)
         {
             app.Cna.SendIrisCom(app.Cna.AllOn,
-                                CommandModifier.Write,
+                                CommandModifier.CM_REL,
                                 value,
                                 null,
                                 false);
@@ -913,7 +911,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendIrisCom(app.Cna.AllOn,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     RcpWindow.GetSliderCommandData(sldIris, e, m_irisOffset, 115.0, 52.0),
                                     null,
                                     false);
@@ -935,7 +933,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendIrisCom(app.Cna.AllOn,
-                                    CommandModifier.WriteData,
+                                    CommandModifier.CM_ABS,
                                     RcpWindow.GetSliderCommandData(sldIris, e, m_irisOffset, 115.0, 52.0),
                                     null,
                                     false);
@@ -951,7 +949,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterBlack_ChangeRel(short value)
         {
             app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                       CommandModifier.Write,
+                                       CommandModifier.CM_REL,
                                        value,
                                        null,
                                        false);
@@ -981,7 +979,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                           CommandModifier.WriteData,
+                                           CommandModifier.CM_ABS,
                                            RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19.0, 8),
                                            null,
                                            false);
@@ -1003,7 +1001,7 @@ namespace Telririx.RcpControls.ControlPanel
             {
                 // CCU制御情報（PC --> HD）（マウスドラッグ）
                 app.Cna.SendBlackMasterCom(app.Cna.AllOn,
-                                           CommandModifier.WriteData,
+                                           CommandModifier.CM_ABS,
                                            RcpWindow.GetSliderCommandData(sldMasterBlack, e, 19.0, 8),
                                            null,
                                            false);
@@ -1021,10 +1019,10 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteR_Clear()
         {
             // The Clear commands always pass false for the first argument and true for the last,
-            // whatever AllOn is set to, unlike the Write paths; the value 0 goes with the Clear
+            // whatever AllOn is set to, unlike the CM_REL paths; the value 0 goes with the CM_CLEAR
             // modifier.
             app.Cna.SendWhiteRCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1033,7 +1031,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void WhiteB_Clear()
         {
             app.Cna.SendWhiteBCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1042,7 +1040,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackR_Clear()
         {
             app.Cna.SendBlackRCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1051,7 +1049,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void BlackB_Clear()
         {
             app.Cna.SendBlackBCom(false,
-                                  CommandModifier.Clear,
+                                  CommandModifier.CM_CLEAR,
                                   0,
                                   null,
                                   true);
@@ -1060,7 +1058,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterWhiteGain_Clear()
         {
             app.Cna.SendGainMasterDbCom(false,
-                                        CommandModifier.Clear,
+                                        CommandModifier.CM_CLEAR,
                                         0,
                                         null,
                                         true);
@@ -1069,7 +1067,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void MasterBlack_Clear()
         {
             app.Cna.SendBlackMasterCom(false,
-                                       CommandModifier.Clear,
+                                       CommandModifier.CM_CLEAR,
                                        0,
                                        null,
                                        true);
@@ -1080,7 +1078,7 @@ namespace Telririx.RcpControls.ControlPanel
             if (app.SDDetailControl)
             {
                 app.Cna.SendSDDetailLevelCom(false,
-                                             CommandModifier.Clear,
+                                             CommandModifier.CM_CLEAR,
                                              0,
                                              null,
                                              true);
@@ -1088,7 +1086,7 @@ namespace Telririx.RcpControls.ControlPanel
             else
             {
                 app.Cna.SendDetailLevelCom(false,
-                                           CommandModifier.Clear,
+                                           CommandModifier.CM_CLEAR,
                                            0,
                                            null,
                                            true);
@@ -1098,7 +1096,7 @@ namespace Telririx.RcpControls.ControlPanel
         private void Iris_Clear()
         {
             app.Cna.SendIrisCom(false,
-                                CommandModifier.Clear,
+                                CommandModifier.CM_CLEAR,
                                 0,
                                 null,
                                 true);

@@ -161,14 +161,14 @@ namespace Telririx.RcpControls.PaintMenu
                         if( ( m_panelcameraNo >= 0 ) && ( app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_valid ) )
                         {
                             bool on = app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_value;
-                            app.Cna.SendDetailOnCom( true, CommandModifier.CMD_MD_ABSOLUTE, !on, true );
+                            app.Cna.SendDetailOnCom( true, CommandModifier.CM_ABS, !on, true );
                         }
                     }
                     else
                     {
                         // Otherwise a relative command with false is sent, leaving the toggling to
                         // the receiving side, so no cached value is needed.
-                        app.Cna.SendDetailOnCom( false, CommandModifier.CMD_MD_RELATIVE, false, true );
+                        app.Cna.SendDetailOnCom( false, CommandModifier.CM_REL, false, true );
                     }
                 }
             }
@@ -176,11 +176,11 @@ namespace Telririx.RcpControls.PaintMenu
 
         /// <summary>
         /// Same logic as btnDetail_Click, but it acts on button-down when the trigger mode is
-        /// ClickDown.
+        /// Down.
         /// </summary>
         private void btnDetail_PreviewMouseLeftButtonDown( object sender, MouseButtonEventArgs e )
         {
-            if( app.ButtonTrigger == PcRcp.App.ButtonExecType.ClickDown )		//mouse button down only.
+            if( app.ButtonTrigger == PcRcp.App.ButtonExecType.Down )		//mouse button down only.
             {
                 {
                     if( app.Cna.AllOn )
@@ -188,12 +188,12 @@ namespace Telririx.RcpControls.PaintMenu
                         if( ( m_panelcameraNo >= 0 ) && ( app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_valid ) )
                         {
                             bool on = app.Cna.CnaValueArray[m_panelcameraNo].DetailOn.m_value;
-                            app.Cna.SendDetailOnCom( true, CommandModifier.CMD_MD_ABSOLUTE, !on, true );
+                            app.Cna.SendDetailOnCom( true, CommandModifier.CM_ABS, !on, true );
                         }
                     }
                     else
                     {
-                        app.Cna.SendDetailOnCom( false, CommandModifier.CMD_MD_RELATIVE, false, true );
+                        app.Cna.SendDetailOnCom( false, CommandModifier.CM_REL, false, true );
                     }
                 }
             }

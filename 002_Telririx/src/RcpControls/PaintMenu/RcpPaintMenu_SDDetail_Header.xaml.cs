@@ -181,15 +181,15 @@ namespace Telririx.RcpControls.PaintMenu
                     //All選択は機能が異なる
                     if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_valid)
                     {
-                        app.Cna.SendSDDetailOnCom(true, CommandModifier.Absolute,
+                        app.Cna.SendSDDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    // For a single camera no value is given and the modifier is None; the value is
+                    // For a single camera no value is given and the modifier is CM_REL; the value is
                     // left to SendSDDetailOnCom.
-                    app.Cna.SendSDDetailOnCom(false, CommandModifier.None, false, true);
+                    app.Cna.SendSDDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }
@@ -199,22 +199,22 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void btnSDDetail_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // Mirrors btnSDDetail_Click for the MouseLeftButtonDown trigger; keep the two handlers
+            // Mirrors btnSDDetail_Click for the Down trigger; keep the two handlers
             // in step.
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn)
                 {
                     //All選択は機能が異なる
                     if (m_panelcameraNo >= 0 && app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_valid)
                     {
-                        app.Cna.SendSDDetailOnCom(true, CommandModifier.Absolute,
+                        app.Cna.SendSDDetailOnCom(true, CommandModifier.CM_ABS,
                             !app.Cna.CnaValueArray[m_panelcameraNo].SD_DetailOn.m_value, true);
                     }
                 }
                 else
                 {
-                    app.Cna.SendSDDetailOnCom(false, CommandModifier.None, false, true);
+                    app.Cna.SendSDDetailOnCom(false, CommandModifier.CM_REL, false, true);
                 }
             }
         }

@@ -160,7 +160,7 @@ namespace Telririx.RcpControls.PaintMenu
 
                 rdoShutterCheckmarkIsVisibleBinding.Converter = new ShutterModeMultiValueConverter();
                 // The checkmark is shown when the converter matches the shutter motion mode.
-                rdoShutterCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.SHUTTER_MOTION_MODE;
+                rdoShutterCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.SHUTTER;
                 rdoShutterCheckmarkIsVisibleBinding.Mode = System.Windows.Data.BindingMode.OneWay;
                 System.Windows.Data.BindingOperations.SetBinding(rdoShutter, 
                     RcpCustomButton.CheckmarkIsVisibleProperty, 
@@ -203,7 +203,7 @@ namespace Telririx.RcpControls.PaintMenu
                 rdoECSCheckmarkIsVisibleBinding.Converter = new ShutterModeMultiValueConverter();
                 // Same three inputs as rdoShutter; the checkmark is shown for the clear-scan
                 // motion mode.
-                rdoECSCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.ECS_MOTION_MODE;
+                rdoECSCheckmarkIsVisibleBinding.ConverterParameter = ShutterModeType.ECS;
                 rdoECSCheckmarkIsVisibleBinding.Mode = System.Windows.Data.BindingMode.OneWay;
                 System.Windows.Data.BindingOperations.SetBinding(rdoECS, 
                     RcpCustomButton.CheckmarkIsVisibleProperty, rdoECSCheckmarkIsVisibleBinding);
@@ -413,7 +413,7 @@ namespace Telririx.RcpControls.PaintMenu
             {
                 // The mode is sent to all cameras when AllOn is set, otherwise to the selected
                 // camera.
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER, true);
             }
         }
 
@@ -422,9 +422,9 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void rdoShutter_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.SHUTTER, true);
             }
         }
 
@@ -435,7 +435,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Click)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS, true);
             }
         }
 
@@ -444,9 +444,9 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void rdoECS_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == PcRcp.App.ButtonExecType.Down)
             {
-                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS_MOTION_MODE, true);
+                app.Cna.SendShutterModeCom(app.Cna.AllOn, ShutterModeType.ECS, true);
             }
         }
 
@@ -459,12 +459,12 @@ namespace Telririx.RcpControls.PaintMenu
             // and zero or a negative step sends 0x40, both as absolute values.
             if (value > 0)
             {
-                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.Absolute,
+                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.CM_ABS,
                             0x80, null, true);
             }
             else
             {
-                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.Absolute,
+                app.Cna.SendShutterSelectCom(app.Cna.AllOn, CommandModifier.CM_ABS,
                             0x40, null, true);
             }
         }
@@ -475,7 +475,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void ECS_ChangeRel(short value)
         {
             // The step goes out unchanged as a relative change to the clear-scan frequency.
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.None, value, null, true);
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, true);
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void ECS_ChangeAbs(short value)
         {
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.Absolute, value, null, true);
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, true);
         }
 
         /// <summary>
@@ -491,8 +491,8 @@ namespace Telririx.RcpControls.PaintMenu
         /// </summary>
         private void ECS_Clear()
         {
-            // ClearValue is sent with 0 as the value.
-            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.ClearValue, 0, null, true);
+            // CM_CLEAR is sent with 0 as the value.
+            app.Cna.SendShutterEcsFrequencyCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0, null, true);
         }
     }
 }

@@ -120,11 +120,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueボタンとコマンド値を関連付け
-                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //	6. (ボタン：押下)        => (コマンド：AutoHueChCom : START/END/CANCEL/CONTINUE)
                 //----------------------------
                 if (BindingOperations.IsDataBound(btnAutoHue, FrameworkElement.StyleProperty))
@@ -139,11 +139,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueラベルとコマンド値を関連付け
-                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 if (BindingOperations.IsDataBound(lblAutoHue, ContentControl.ContentProperty))
                 {
@@ -258,11 +258,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueボタン表示
-                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (パレット１枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (パレット２枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (パレット３枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (パレット３枚目＋赤)  <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (パレット８枚目)      <= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 Binding ahBinding;
                 ahBinding = new Binding();
@@ -289,11 +289,11 @@ namespace Telririx.RcpControls.PaintMenu
 
                 //----------------------------
                 // AutoHueラベル表示
-                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_NG)
-                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == CS_OK_N)
-                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == CS_OK_A)
-                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == CS_CANCELED)
-                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == CS_STOP)
+                //	1. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_NG)
+                //	2. (表記：色相(終了))    <= (値：SkinDetail1AutoHueCh == AUTO_OK)
+                //	3. (表記：色相A.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_STANDBY)
+                //	4. (表記：色相B.G.)      <= (値：SkinDetail1AutoHueCh == AUTO_RESET_STATUS)
+                //	5. (表記：色相AG(停止中))<= (値：SkinDetail1AutoHueCh == AUTO_BREAK)
                 //----------------------------
                 Binding lahBinding;
                 lahBinding = new Binding();
@@ -549,7 +549,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // Mirror of btnGate_Click for the mouse-down trigger mode; the two conditions must
             // stay identical or one mode would behave differently.
-            if ((app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown) &&
+            if ((app.ButtonTrigger == App.ButtonExecType.Down) &&
                 (m_panelcameraNo >= 0) &&
                 (app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1GateChOn.m_valid == true))
             {
@@ -573,7 +573,7 @@ namespace Telririx.RcpControls.PaintMenu
         #region AutoHueChボタンマウスダウンイベント
         private void btnAutoHue_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseLeftButtonDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 SendAutoHue();
             }
@@ -593,32 +593,30 @@ namespace Telririx.RcpControls.PaintMenu
                 if (true == app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1AutoHueCh.m_valid)
                 {
                     // The button's meaning follows the camera's current status: a finished normal
-                    // result (CS_OK_N or CS_SAVED_N) is stopped, a finished adjusted result
-                    // (CS_OK_A or CS_SAVED_A) is cancelled, and every other status, including any
-                    // status not listed here, starts a new run.
+                    // result (AUTO_OK, also when saved) is stopped, a finished adjusted result
+                    // waiting to be taken (AUTO_STANDBY, also when saved) is cancelled, and every
+                    // other status, including any status not listed here, starts a new run.
                     switch (app.Cna.CnaValueArray[m_panelcameraNo].Skindetail1AutoHueCh.m_value)
                     {
-                        case AutoSetupStatus.CS_OK_N:
-                        case AutoSetupStatus.CS_SAVED_N:
+                        case AutoSetupStatus.AUTO_OK:
                             // 状態が以下の場合はStop
-                            //  2. (パレット２枚目)      <= (値：Skindetail1AutoHueCh == CS_OK_N)
-                            //  4. (パレット４枚目)      <= (値：Skindetail1AutoHueCh == CS_SAVED_N)
-                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_STOP);
+                            //  2. (パレット２枚目)      <= (値：Skindetail1AutoHueCh == AUTO_OK)
+                            //  4. (パレット４枚目)      <= (値：Skindetail1AutoHueCh == AUTO_OK、保存済み)
+                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK);
                             break;
-                        case AutoSetupStatus.CS_OK_A:
-                        case AutoSetupStatus.CS_SAVED_A:
+                        case AutoSetupStatus.AUTO_STANDBY:
                             // 状態が以下の場合はCancel
-                            //  3. (パレット３枚目)      <= (値：Skindetail1AutoHueCh == CS_OK_A)
-                            //  5. (パレット５枚目)      <= (値：Skindetail1AutoHueCh == CS_SAVED_A)
-                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_CANCEL);
+                            //  3. (パレット３枚目)      <= (値：Skindetail1AutoHueCh == AUTO_STANDBY)
+                            //  5. (パレット５枚目)      <= (値：Skindetail1AutoHueCh == AUTO_STANDBY、保存済み)
+                            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_RESET_STATUS);
                             break;
                         default:
                             // 状態が以下の場合はStart
-                            //  1. (パレット１枚目)      <= (値：Skindetail1AutoHueCh == CS_NG)
-                            //  4. (パレット３枚目＋赤)  <= (値：Skindetail1AutoHueCh == CS_CANCELED)
-                            //  6. (パレット７枚目)      <= (値：Skindetail1AutoHueCh == CS_BREAK_N)
-                            //  7. (パレット８枚目)      <= (値：Skindetail1AutoHueCh == CS_STOP)
-                            //  8. (パレット９枚目)      <= (値：Skindetail1AutoHueCh == CS_BREAK_A)
+                            //  1. (パレット１枚目)      <= (値：Skindetail1AutoHueCh == AUTO_NG)
+                            //  4. (パレット３枚目＋赤)  <= (値：Skindetail1AutoHueCh == AUTO_RESET_STATUS)
+                            //  6. (パレット７枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
+                            //  7. (パレット８枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
+                            //  8. (パレット９枚目)      <= (値：Skindetail1AutoHueCh == AUTO_BREAK)
                             SendStartAutoHue();
                             break;
                     }
@@ -638,7 +636,7 @@ namespace Telririx.RcpControls.PaintMenu
         private void SendStartAutoHue()
         {
             // 「開始」コマンドを送信
-            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_START);
+            app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_START);
 
             string caption = (string)Application.Current.FindResource("InquireCaption");
             string mes = (string)Application.Current.FindResource("AutoHueInquireMessage");
@@ -649,12 +647,12 @@ namespace Telririx.RcpControls.PaintMenu
             if (RcpMessageBoxBlackWindow.ShowV(mes, caption, "Start", "Cancel", null, MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 // OKが押されたら「継続」コマンドを送信
-                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_CONTINUE);
+                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_EXECUTE);
             }
             else
             {
                 // それ以外は「停止」コマンドを送信
-                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.CS_STOP);
+                app.Cna.SendSkindetail1AutoHueChCom(app.Cna.AllOn, AutoSetupStatus.AUTO_BREAK);
             }
         }
         #endregion
@@ -665,7 +663,7 @@ namespace Telririx.RcpControls.PaintMenu
         {
             // Each value change goes through app.Cna with AllOn, so whether it affects other
             // cameras depends on that flag, not on this panel.
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -673,7 +671,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Level 絶対値設定
         private void Level_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -681,8 +679,8 @@ namespace Telririx.RcpControls.PaintMenu
         // Level 初期化
         private void Level_Clear()
         {
-            // Clear sends 0 as its value; the CLEAR modifier decides the result.
-            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            // Clear sends 0 as its value; the CM_CLEAR modifier decides the result.
+            app.Cna.SendSkindetail1LevelCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -690,7 +688,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 相対値設定
         private void Phase_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -698,7 +696,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 絶対値設定
         private void Phase_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -706,7 +704,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Phase 初期化
         private void Phase_Clear()
         {
-            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1PhaseCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -714,7 +712,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 相対値設定
         private void Width_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -722,7 +720,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 絶対値設定
         private void Width_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -730,7 +728,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Width 初期化
         private void Width_Clear()
         {
-            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1WidthCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 
@@ -738,7 +736,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 相対値設定
         private void Saturation_ChangeRel(short value)
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.RELATIVE, value);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, value);
         }
         #endregion
 
@@ -746,7 +744,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 絶対値設定
         private void Saturation_ChangeAbs(short value)
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.ABSOLUTE, value);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, value);
         }
         #endregion
 
@@ -754,7 +752,7 @@ namespace Telririx.RcpControls.PaintMenu
         // Saturation 初期化
         private void Saturation_Clear()
         {
-            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CLEAR, 0);
+            app.Cna.SendSkindetail1SaturationCom(app.Cna.AllOn, CommandModifier.CM_CLEAR, 0);
         }
         #endregion
 

@@ -165,17 +165,17 @@ namespace Telririx.RcpControls.PaintMenu
                         // This sends the opposite of the last reported value. If GammaOn was true,
                         // it sends false.
                         app.Cna.SendGammaOnCom(true,
-                                                CommandModifier.MOD_SPECIFIC,
+                                                CommandModifier.CM_ABS,
                                                 !app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_value,
                                                 true);
                     }
                 }
                 else
                 {
-                    // When AllOn is false, this command goes out with MOD_NONE and false, whatever
+                    // When AllOn is false, this command goes out with CM_REL and false, whatever
                     // camera the panel shows.
                     app.Cna.SendGammaOnCom(false,
-                                            CommandModifier.MOD_NONE,
+                                            CommandModifier.CM_REL,
                                             false,
                                             true);
                 }
@@ -184,7 +184,7 @@ namespace Telririx.RcpControls.PaintMenu
 
         private void btnGamma_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (app.ButtonTrigger == App.ButtonExecType.MouseDown)
+            if (app.ButtonTrigger == App.ButtonExecType.Down)
             {
                 if (app.Cna.AllOn)
                 {
@@ -192,7 +192,7 @@ namespace Telririx.RcpControls.PaintMenu
                       app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_valid)
                     {
                         app.Cna.SendGammaOnCom(true,
-                                                CommandModifier.MOD_SPECIFIC,
+                                                CommandModifier.CM_ABS,
                                                 !app.Cna.CnaValueArray[m_panelcameraNo].GammaOn.m_value,
                                                 true);
                     }
@@ -200,7 +200,7 @@ namespace Telririx.RcpControls.PaintMenu
                 else
                 {
                     app.Cna.SendGammaOnCom(false,
-                                            CommandModifier.MOD_NONE,
+                                            CommandModifier.CM_REL,
                                             false,
                                             true);
                 }
