@@ -40,6 +40,7 @@
 #define AUTO_START 1
 #define AUTO_OK 3
 #define AUTO_EXECUTE 5
+#define AUTO_STANDBY 6
 #define AUTO_RESET_STATUS 8
 
 #define DIAG_OK 1
@@ -623,7 +624,7 @@ int send_skindetail1_gate_ch_on_com(int all, int onoff, int gall)
     return for_targets(all, gate_one, CI_ALL_SIGMA, onoff, 0);
 }
 
-/* ---- auto setup: a start reports running, then the end status ---------------------- */
+/* ---- auto setup: start waits (standby), execute reports running and then the end ---- */
 
 static void auto_setup_one(int cam, int id, int stat, int b)
 {
@@ -631,6 +632,8 @@ static void auto_setup_one(int cam, int id, int stat, int b)
     if (stat == AUTO_STATUS_REQUEST) {
         report(id, cam, g_cam[cam].value[id]);
     } else if (stat == AUTO_START) {
+        set_value(cam, id, AUTO_STANDBY);
+    } else if (stat == AUTO_EXECUTE) {
         set_value(cam, id, AUTO_EXECUTE);
         set_value(cam, id, AUTO_OK);
     } else {

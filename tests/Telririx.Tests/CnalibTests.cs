@@ -288,7 +288,7 @@ namespace Telririx.Tests
         }
 
         [Fact]
-        public void AutoSetupReportsRunningThenItsEnd()
+        public void AutoSetupWaitsThenReportsRunningAndItsEnd()
         {
             using (var system = new CameraSystem())
             {
@@ -297,10 +297,12 @@ namespace Telririx.Tests
                 v.PropertyChanged += (s, e) => { if (e.PropertyName == "WhiteAWB") seen.Add(v.WhiteAWB.m_value); };
 
                 Assert.True(system.Cna.SendWhiteAWBCom(false, AutoSetupStatus.AUTO_START, null));
+                Assert.True(system.Cna.SendWhiteAWBCom(false, AutoSetupStatus.AUTO_EXECUTE, null));
 
-                Assert.Equal(new[] { AutoSetupStatus.AUTO_EXECUTE, AutoSetupStatus.AUTO_OK }, seen.ToArray());
+                Assert.Equal(new[] { AutoSetupStatus.AUTO_STANDBY, AutoSetupStatus.AUTO_EXECUTE, AutoSetupStatus.AUTO_OK }, seen.ToArray());
                 Assert.True(system.Cna.SendBlackABBCom(false, AutoSetupStatus.AUTO_START, null));
-                Assert.Equal(AutoSetupStatus.AUTO_OK, v.BlackABB.m_value);
+                Assert.True(system.Cna.SendBlackABBCom(false, AutoSetupStatus.AUTO_BREAK, null));
+                Assert.Equal(AutoSetupStatus.AUTO_BREAK, v.BlackABB.m_value);
             }
         }
 
