@@ -102,6 +102,13 @@ namespace Telririx.PcRcp
             connectBinding.Mode = BindingMode.OneWay;
             BindingOperations.SetBinding(this, RcpWindow.AnyoneConnectProperty, connectBinding);
 
+            // The saved camera's own Connect. A change runs OnConnectChanged, which sends the
+            // reserved active state once that camera is connected and selected.
+            Binding cameraConnectBinding = new Binding("Connect");
+            cameraConnectBinding.Source = app.Cna.CnaValueArray[app.RcpCameraNo];
+            cameraConnectBinding.Mode = BindingMode.OneWay;
+            BindingOperations.SetBinding(this, RcpWindow.ConnectProperty, cameraConnectBinding);
+
             this.StartRcpCameraScanTimer();
         }
 
