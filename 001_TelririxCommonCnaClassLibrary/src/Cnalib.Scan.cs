@@ -89,6 +89,8 @@ namespace Telririx.Common.CnaClassLibrary
                 case CommandId.CI_SKINDETAIL1_WIDTH: return SendSkindetail1WidthCom(all, GET, 0, com);
                 case CommandId.CI_SKINDETAIL1_SATURATION: return SendSkindetail1SaturationCom(all, GET, 0, com);
                 case CommandId.ID_SKINDETAIL_SKIN_DETAIL_ON: return SendSkindetailSkinDetailOnCom(all, GET, false);
+                case CommandId.CI_ALL_SIGMA:
+                case CommandId.CI_CCU_SKIN_GATE_ON: return SendSkindetailGateChCom(all, GET, 0, 0, com);
 
                 // GAMMA / BLACK GAMMA
                 case CommandId.GammaR: return SendGammaRCom(all, GET, 0, com);
@@ -176,8 +178,9 @@ namespace Telririx.Common.CnaClassLibrary
                 case CommandId.CI_CHARACTER_DISPLAY_PAGE:
                 case CommandId.CI_MAX_CHARACTER_DISPLAY_PAGE:
                 case CommandId.RCP_CMD_OPERATION_MENU_OPEN: return SendCharacterDisplayPageCom(all, GET, 0, com);
+                // 呼び出したファイル番号は呼び出し時の通知なので、要求するのは呼び出し中の状態
                 case CommandId.RCP_CMD_URC_MODE_TYPE_STANDARD:
-                case CommandId.CI_STANDARDFILE_NOW_RECALL: return SendStandardFileNoCom(all, com);
+                case CommandId.CI_STANDARDFILE_NOW_RECALL: return SendStandardRequestCom(all, com);
                 case CommandId.SCENE_FILE_REQ: return SendSceneRequestCom(all, com);
                 case CommandId.CI_SC_SCENE_RECALL:
                 case CommandId.SCENE_FILE_ACK:

@@ -152,6 +152,7 @@ namespace Telririx.Common.CnaClassLibrary
                 case CommandId.CI_SKINDETAIL1_SATURATION: v.Skindetail1Saturation = Received(v.Skindetail1Saturation, lparam); break;
                 case CommandId.CI_SKINDETAIL1_AUTO_HUE_CH: v.Skindetail1AutoHueCh = Received(v.Skindetail1AutoHueCh, lparam); break;
                 case CommandId.CI_ALL_SIGMA: v.Skindetail1GateChOn = Received(v.Skindetail1GateChOn, lparam); break;
+                case CommandId.CI_CCU_SKIN_GATE_ON: v.CcuSkinGateOn = Received(v.CcuSkinGateOn, lparam); break;
                 case CommandId.ID_SKINDETAIL_SKIN_DETAIL_ON: v.SkindetailSkinDetailOn = Received(v.SkindetailSkinDetailOn, lparam); break;
 
                 // GAMMA

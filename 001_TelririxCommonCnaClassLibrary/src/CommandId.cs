@@ -75,6 +75,7 @@ namespace Telririx.Common.CnaClassLibrary
         CI_SKINDETAIL1_AUTO_HUE_CH = 154,
         CI_ALL_SIGMA = 155,                         // skin detail 1 gate
         ID_SKINDETAIL_SKIN_DETAIL_ON = 156,
+        CI_CCU_SKIN_GATE_ON = 157,                  // CCU gate (skin detail and matrix gates)
 
         // GAMMA
         GammaR = 160,

@@ -125,6 +125,7 @@ static void define_items(void)
     def_range(CI_SKINDETAIL1_LEVEL, CI_SKINDETAIL1_SATURATION, K_SHORT);
     def(CI_SKINDETAIL1_AUTO_HUE_CH, K_STATUS, AUTO_RESET_STATUS);
     def(CI_ALL_SIGMA, K_BOOL, 0);
+    def(CI_CCU_SKIN_GATE_ON, K_BOOL, 0);
     def(ID_SKINDETAIL_SKIN_DETAIL_ON, K_BOOL, 0);
     def_range(GammaR, GammaMaster, K_SHORT);
     def(GammaStep, K_BYTE, 0);
@@ -212,12 +213,36 @@ static void set_value(int cam, int id, int value)
     capture(id, cam, value);
 }
 
+/* The up/down buttons send these items 0x80 (one step up) or 0x40 (one step down) as an
+ * absolute value; each steps within the range that its display knows. */
+static int last_step(int id)
+{
+    switch (id) {
+    case MasterGain: return 0x16;               /* -6 dB .. 60 dB */
+    case RCP_CMD_IRIS_CC_UP: return 4;          /* A .. E */
+    case GammaStep: return 18;                  /* 1 .. 0.10 */
+    case CI_RET_MATRIX_PRESET_MATRIX: return 8; /* (Default) .. FL */
+    case SHUTTER_SELECT: return 17;             /* 1/60 .. 1/120 */
+    default: return -1;
+    }
+}
+
+static int absolute(int id, int value, int data)
+{
+    int last = last_step(id);
+    if (last < 0 || (data != 0x80 && data != 0x40))
+        return data;
+    if (data == 0x80)
+        return value < last ? value + 1 : last;
+    return value > 0 ? value - 1 : 0;
+}
+
 static void apply_one(int cam, int id, int mod, int data)
 {
     int *v = &g_cam[cam].value[id];
     switch (mod) {
     case CM_REL: set_value(cam, id, g_kind[id] == K_BOOL ? !*v : clamp(id, *v + data)); break;
-    case CM_ABS: set_value(cam, id, clamp(id, data)); break;
+    case CM_ABS: set_value(cam, id, clamp(id, absolute(id, *v, data))); break;
     case CM_CLEAR: set_value(cam, id, g_default[id]); break;
     default: report(id, cam, *v); break;
     }
@@ -381,6 +406,19 @@ void standin_disconnect(int cam_no)
     unlock();
 }
 
+/* Sets a camera's tally lamps, as the switcher does. Not part of cnalib.dll: the tests call
+ * it to drive the tally path. */
+void standin_tally(int cam_no, int red, int green, int yellow)
+{
+    lock();
+    if (valid_cam(cam_no)) {
+        report(CI_TALLY_R, cam_no, red != 0);
+        report(CI_TALLY_G, cam_no, green != 0);
+        report(CI_TALLY_Y, cam_no, yellow != 0);
+    }
+    unlock();
+}
+
 /* ---- selection, call, active, power ---------------------------------------------- */
 
 int set_cam_no(int no) { lock(); g_selected = no; unlock(); return no; }
@@ -412,15 +450,22 @@ int send_panelActive_com(int onoff) { return for_targets(0, report_flag, CI_PANE
 int send_irismbActive_com(int onoff) { return for_targets(0, report_flag, CI_IRISMB_ACTIVE, onoff, 0); }
 int send_active_com(int onoff) { return send_panelActive_com(onoff) && send_irismbActive_com(onoff); }
 
-/* Power byte: bit 0 on. CM_REL toggles, CM_ABS sets, CM_GET reports. */
+/* Power byte: bit 0 on. CM_REL toggles, CM_ABS sets, CM_GET reports. A camera that comes on
+ * reports its status and values again, as at a select. */
 static void power_one(int cam, int id, int mod, int on)
 {
+    int was_on = g_cam[cam].power & POWER_ON;
     (void)id;
     if (mod == CM_REL)
         g_cam[cam].power ^= POWER_ON;
     else if (mod == CM_ABS)
         g_cam[cam].power = on ? POWER_ON : 0;
-    report(RCP_CMD_CAMERA_POWER, cam, g_cam[cam].power);
+    if (!was_on && (g_cam[cam].power & POWER_ON)) {
+        report_status(cam);
+        report_values(cam, 0, 0, 0);
+    } else {
+        report(RCP_CMD_CAMERA_POWER, cam, g_cam[cam].power);
+    }
 }
 
 int send_campw_ctrl_swreq_com(int all, int mod, unsigned char data, unsigned char mask, unsigned char *com, int gall)
@@ -545,7 +590,6 @@ SEND_ONOFF(send_matrix_user_matrix_on_com, CI_RET_MATRIX_USER_MATRIX_ON)
 SEND_ONOFF(send_matrix_matrix_on_com, VTW_MATRIX_MATRIX_ON_COM)
 SEND_ONOFF(send_adaptive_matrix_com, CI_MATRIX_ADAPTIVE_MATRIX_ON)
 SEND_VALUE(send_CHU_saturation_com, CMD_CHUSAT, short)
-SEND_ONOFF(send_CHU_saturation_on_com, CMD_CHUSET)
 SEND_VALUE(send_gain_master_com, MasterGain, unsigned char)
 SEND_VALUE(send_gain_master_db_com, MasterWhiteGain, short)
 SEND_VALUE(send_filter_nd_com, RCP_CMD_IRIS_ND, unsigned char)
@@ -567,6 +611,20 @@ SEND_ONOFF(send_mode_close_on_com, CI_MODE_CLOSE_ON)
 SEND_ONOFF(send_mode_test1_on_com, CI_MODE_TEST1_ON)
 SEND_ONOFF(send_mode_test2_on_com, CI_MODE_TEST2_ON)
 
+/* The answer to a saturation on request carries the saturation enable as well. */
+static void saturation_on_one(int cam, int id, int mod, int on)
+{
+    if (mod == CM_GET)
+        report(CMD_CHU, cam, g_cam[cam].value[CMD_CHU]);
+    apply_one(cam, id, mod, on);
+}
+
+int send_CHU_saturation_on_com(int all, int mod, int on_off, int gall)
+{
+    (void)gall;
+    return for_targets(all, saturation_on_one, CMD_CHUSET, mod, on_off);
+}
+
 /* Phases 0..15 map onto the HUE / SATURATION pairs. */
 int send_matrix_hue_com(int all, int mod, unsigned char phase, short data, unsigned char *com, int gall)
 {
@@ -587,12 +645,19 @@ int send_matrix_phase_com(int all, int mod, unsigned char data, int gall)
     return data < 16 && valid_cam(g_selected);
 }
 
+/* The CCU shows the gate while the skin detail 1 gate or the matrix gate is on. */
+static void update_ccu_gate(int cam)
+{
+    set_value(cam, CI_CCU_SKIN_GATE_ON, g_cam[cam].value[CI_ALL_SIGMA] || g_cam[cam].value[CI_MATRIX_GATE_ON]);
+}
+
 static void matrix_gate_one(int cam, int id, int onoff, int phase)
 {
     (void)id;
     set_value(cam, CI_MATRIX_GATE_ON, onoff != 0);
     if (onoff)
         set_value(cam, CI_MATRIX_GATE_PHASE, phase);
+    update_ccu_gate(cam);
 }
 
 int send_matrix_gate_on_com(int all, int onoff, unsigned char phase, int gall)
@@ -616,12 +681,26 @@ int send_matrix_all_clear_com(int all, int gall)
     return for_targets(all, matrix_clear_one, 0, 0, 0);
 }
 
-static void gate_one(int cam, int id, int onoff, int b) { (void)b; set_value(cam, id, onoff != 0); }
+static void gate_one(int cam, int id, int onoff, int b) { (void)b; set_value(cam, id, onoff != 0); update_ccu_gate(cam); }
 
 int send_skindetail1_gate_ch_on_com(int all, int onoff, int gall)
 {
     (void)gall;
     return for_targets(all, gate_one, CI_ALL_SIGMA, onoff, 0);
+}
+
+static void report_skin_gate(int cam, int id, int a, int b)
+{
+    (void)id; (void)a; (void)b;
+    report(CI_CCU_SKIN_GATE_ON, cam, g_cam[cam].value[CI_CCU_SKIN_GATE_ON]);
+    report(CI_ALL_SIGMA, cam, g_cam[cam].value[CI_ALL_SIGMA]);
+}
+
+/* The library only asks for the gate state here (CM_GET); the gates are switched above. */
+int send_skin_detail_gate_ch_com(int all, int mod, unsigned char data, unsigned char mask, unsigned char *com, int gall)
+{
+    (void)data; (void)mask; (void)com; (void)gall;
+    return mod == CM_GET && for_targets(all, report_skin_gate, 0, 0, 0);
 }
 
 /* ---- auto setup: start waits (standby), execute reports running and then the end ---- */
@@ -723,6 +802,7 @@ static void report_one(int cam, int id, int a, int b) { (void)a; (void)b; report
 int send_scene_request_com(int all, unsigned char *com, int gall) { (void)com; (void)gall; return for_targets(all, report_one, SCENE_FILE_REQ, 0, 0); }
 int send_scene_file_no_com(int all, unsigned char *com, int gall) { (void)com; (void)gall; return for_targets(all, report_one, CI_SC_SCENE_RECALL, 0, 0); }
 int send_standard_file_no_com(int all, unsigned char *com, int gall) { (void)com; (void)gall; return for_targets(all, report_one, RCP_CMD_URC_MODE_TYPE_STANDARD, 0, 0); }
+int send_standard_request_com(int all, unsigned char *com, int gall) { (void)com; (void)gall; return for_targets(all, report_one, CI_STANDARDFILE_NOW_RECALL, 0, 0); }
 
 static void store_one(int cam, int id, int file_no, int b)
 {
@@ -783,11 +863,12 @@ static void recall_cancel_one(int cam, int id, int b, int c)
 
 int send_scene_recall_cancel_com(int all, int gall) { (void)gall; return for_targets(all, recall_cancel_one, CI_SC_SCENE_RECALL, 0, 0); }
 
+/* The recalled number is a notice of this recall: it is reported once and not kept. */
 static void standard_recall_one(int cam, int id, int file_no, int b)
 {
     (void)id; (void)b;
     load_paint(cam, g_default);
-    set_value(cam, RCP_CMD_URC_MODE_TYPE_STANDARD, file_no);
+    report(RCP_CMD_URC_MODE_TYPE_STANDARD, cam, file_no);
     set_value(cam, CI_STANDARDFILE_NOW_RECALL, 0);
 }
 

@@ -57,6 +57,7 @@
 #define CI_SKINDETAIL1_AUTO_HUE_CH 154
 #define CI_ALL_SIGMA 155
 #define ID_SKINDETAIL_SKIN_DETAIL_ON 156
+#define CI_CCU_SKIN_GATE_ON 157
 #define GammaR 160
 #define GammaG 161
 #define GammaB 162

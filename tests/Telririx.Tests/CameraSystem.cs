@@ -23,6 +23,9 @@ namespace Telririx.Tests
         [DllImport("cnalib.dll")]
         private static extern void standin_disconnect(int cam_no);
 
+        [DllImport("cnalib.dll")]
+        private static extern void standin_tally(int cam_no, bool red, bool green, bool yellow);
+
         public CameraSystem()
         {
             Assert.True(Cna.InitCna(1, CnsConnectionSetting.CNS_MCS, CnsConnectionSetting.CNS_PASSIVE,
@@ -44,6 +47,11 @@ namespace Telririx.Tests
         public void Disconnect(int cam_no)
         {
             standin_disconnect(cam_no);
+        }
+
+        public void Tally(int cam_no, bool red, bool green, bool yellow)
+        {
+            standin_tally(cam_no, red, green, yellow);
         }
 
         public static void WaitFor(Func<bool> condition)

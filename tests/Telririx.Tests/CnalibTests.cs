@@ -174,6 +174,49 @@ namespace Telririx.Tests
         }
 
         [Fact]
+        public void StepButtonsStepOnceWithinTheDisplayedRange()
+        {
+            using (var system = new CameraSystem())
+            {
+                CnaValue v = system.Select(1);
+
+                Assert.True(system.Cna.SendGainMasterCom(false, ABS, 0x80));
+                Assert.Equal(1, v.GainMaster.m_value);
+                for (int i = 0; i < 30; i++)
+                {
+                    system.Cna.SendGainMasterCom(false, ABS, 0x80);
+                }
+                Assert.Equal(0x16, v.GainMaster.m_value);
+                Assert.True(system.Cna.SendGainMasterCom(false, ABS, 0x40));
+                Assert.Equal(0x15, v.GainMaster.m_value);
+                Assert.True(system.Cna.SendShutterSelectCom(false, ABS, 0x40, null));
+                Assert.Equal(0, v.Shutter.m_value);
+            }
+        }
+
+        [Fact]
+        public void SkinAndMatrixGatesAreValidAfterSelectAndSwitch()
+        {
+            using (var system = new CameraSystem())
+            {
+                CnaValue v = system.Select(1);
+                Assert.True(v.Skindetail1GateChOn.m_valid);
+                Assert.True(v.MatrixGateOn.m_valid);
+
+                Assert.True(system.Cna.SendSkindetail1GateChOnCom(false, true));
+                Assert.True(v.Skindetail1GateChOn.m_value);
+                Assert.False(v.MatrixGateOn.m_value);
+                Assert.True(system.Cna.SendMatrixGateOnCom(false, true, 3));
+                Assert.True(v.MatrixGateOn.m_value);
+
+                v.CcuSkinGateOn = v.CcuSkinGateOn.Valid(false);
+                int scanNo = 0;
+                Assert.True(system.Cna.CameraScan(ref scanNo, new[] { CommandId.CI_ALL_SIGMA }, null, false));
+                Assert.True(v.Skindetail1GateChOn.m_valid);
+            }
+        }
+
+        [Fact]
         public void MatrixHueAndSaturationFollowThePhaseAndAllClear()
         {
             using (var system = new CameraSystem())
@@ -345,6 +388,28 @@ namespace Telririx.Tests
         }
 
         [Fact]
+        public void StandardRecallIsNotReportedAgainByScanOrSelect()
+        {
+            using (var system = new CameraSystem())
+            {
+                CnaValue v = system.Select(1);
+                int recalls = 0;
+                v.PropertyChanged += (s, e) => { if (e.PropertyName == "StandardfileRecalledNo" && v.StandardfileRecalledNo.m_value == 1) recalls++; };
+
+                Assert.True(system.Cna.SendStandardRecallCom(false, 1));
+                v.StandardfileNowRecall = v.StandardfileNowRecall.Valid(false);
+                int scanNo = 0;
+                Assert.True(system.Cna.CameraScan(ref scanNo, new[] { CommandId.RCP_CMD_URC_MODE_TYPE_STANDARD }, null, false));
+                system.Select(1);
+
+                Assert.True(v.StandardfileNowRecall.m_valid);
+                Assert.Equal(1, recalls);
+                Assert.True(system.Cna.SendStandardRecallCom(false, 1));
+                Assert.Equal(2, recalls);
+            }
+        }
+
+        [Fact]
         public void CameraPowerToggleWaitsForTheNewState()
         {
             using (var system = new CameraSystem())
@@ -357,8 +422,29 @@ namespace Telririx.Tests
 
                 Assert.Equal(CameraPowerStatus.CAMPW_OFF, v.CameraPower.m_value);
                 Assert.False(v.ChuCameraNo.m_valid);
+                Assert.False(v.GammaOn.m_valid);
                 Assert.True(system.Cna.SendCamPwCtrlComAndWait());
                 Assert.Equal(CameraPowerStatus.CAMPW_ON, v.CameraPower.m_value);
+                Assert.True(v.FlareOn.m_valid && v.GammaOn.m_valid && v.KneeOn.m_valid && v.MatrixAdaptiveMatrixOn.m_valid);
+
+                v.ChuSaturationEnable = v.ChuSaturationEnable.Valid(false);
+                int scanNo = 0;
+                system.Cna.CameraScan(ref scanNo, new[] { CommandId.CMD_CHU }, null, false);
+                Assert.True(v.ChuSaturationEnable.m_valid);
+            }
+        }
+
+        [Fact]
+        public void TallyReachesTheCamera()
+        {
+            using (var system = new CameraSystem())
+            {
+                system.Tally(2, true, false, true);
+
+                Assert.True(system[2].TallyR);
+                Assert.False(system[2].TallyG);
+                Assert.True(system[2].TallyY);
+                Assert.False(system[1].TallyR);
             }
         }
 
