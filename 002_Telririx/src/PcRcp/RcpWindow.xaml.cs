@@ -815,7 +815,7 @@ namespace Telririx.PcRcp
 
         private void ZoomCommandExecuted(object sender, ExecutedRoutedEventArgs e)
         {
-            this.SetZoom(double.Parse((string)e.Parameter));
+            this.SetZoom(double.Parse((string)e.Parameter, System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private void SetZoom(double scale)
@@ -858,7 +858,7 @@ namespace Telririx.PcRcp
             foreach (var menuitemZoomXXX in menuitemZoomXX)
             {
                 // Only the menu item whose parameter parses to the snapped value is checked.
-                if (double.Parse((string)menuitemZoomXXX.CommandParameter) == scale)
+                if (double.Parse((string)menuitemZoomXXX.CommandParameter, System.Globalization.CultureInfo.InvariantCulture) == scale)
                 {
                     menuitemZoomXXX.IsChecked = true;
                 }
