@@ -73,8 +73,10 @@ namespace Telririx.PcRcp
             // The top-left pixel is taken as the background colour and made transparent.
             img.MakeTransparent(img.GetPixel(0, 0));
             img.Save(iconStream, System.Drawing.Imaging.ImageFormat.Bmp);
+            iconStream.Seek(0, SeekOrigin.Begin);
             BitmapDecoder bmpDec = new BmpBitmapDecoder(iconStream,
                 BitmapCreateOptions.None, BitmapCacheOption.None);
+            imgAppIcon.Source = bmpDec.Frames[0];
             // Assumes the running Application is this program's App type; the cast throws
             // otherwise.
             App app = (App)(Application.Current);
