@@ -536,9 +536,8 @@ namespace Telririx.Common.CnaClassLibrary
                                                 
                 // 設定固有値
                 CnaIntValue val = CameraNo;
-                // Stores cam_no as given, so a negative argument is kept as is and is not
-                // normalised to zero.
-                val.m_value = cam_no;
+                // Stores zero, so a negative argument is normalised to zero like the native layer.
+                val.m_value = 0;
                 // The whole value is written back through the property setter, so the property's
                 // own setter logic runs on the change.
                 CameraNo = val;
@@ -554,6 +553,11 @@ namespace Telririx.Common.CnaClassLibrary
         /// </summary>
         public bool SendCamselComAndWait( int cam_no )
         {
+            if( cam_no < 0 )
+            {
+                cam_no = 0;
+            }
+
             if( !SendCamselCom( cam_no ) )
             {
                 return false;

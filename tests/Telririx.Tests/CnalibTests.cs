@@ -72,6 +72,10 @@ namespace Telririx.Tests
                 Assert.Equal(0, system.Cna.CameraNo.m_value);
                 Assert.False(system.Cna.SendBlackRCom(false, ABS, 5));
                 Assert.Equal(0, system[1].BlackR.m_value);
+
+                system.Select(1);
+                system.Cna.SendCamselComAndWait(-1);
+                Assert.Equal(0, system.Cna.CameraNo.m_value);
             }
         }
 
