@@ -620,7 +620,7 @@ namespace Telririx.RcpCommon.RcpConverter {
                 // Singular points are matched before any range test, so they give their fixed
                 // frequency even where the ranges would reject the setting: 0 lies below
                 // frame.min, and the interlaced gap value lies between frame.max and field.min.
-                for (int i = 0; i < ei.singular_table.Count(); i++) {
+                for (int i = 0; ei.singular_table != null && i < ei.singular_table.Count(); i++) {
                     if (ei.singular_table[i].data == d) {
                         return ei.singular_table[i].freq;
                     }
