@@ -69,7 +69,7 @@ namespace Telririx.RcpCommon.RcpConverter
             "180",
             "173",
             "90",
-            "120",
+            "72",
         };
         public static string[] ss_angle_1080_50P =
         {
