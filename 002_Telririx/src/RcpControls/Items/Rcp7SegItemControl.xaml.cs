@@ -126,6 +126,7 @@ namespace Telririx.RcpControls.Items
                 {
                     if (data == null)
                     {
+                        listCtrls.Add(null);
                         continue;
                     }
                     Image image = new Image();
@@ -336,6 +337,10 @@ namespace Telririx.RcpControls.Items
                 // image built for it at the same index.
                 for (int dataIdx = 0; dataIdx < Data.Count(); dataIdx++)
                 {
+                    if (Data[dataIdx] == null)
+                    {
+                        continue;
+                    }
                     switch (Data[dataIdx].m_type)
                     {
                         case Rcp7SegItem_Type.Sign:
