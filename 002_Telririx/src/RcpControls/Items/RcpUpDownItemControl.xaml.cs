@@ -196,6 +196,8 @@ namespace Telririx.RcpControls.Items
             // pile up, and a release during the handler still ends repeating because Start is not
             // reached after Stop... the timer restarts only here.
             timer.Stop();
+            if (!Enable || Mouse.LeftButton != MouseButtonState.Pressed)
+                return;
             int count = (int)timer.Tag;
             double accel = 1;
             if (IsAccele)
@@ -229,6 +231,8 @@ namespace Telririx.RcpControls.Items
         {
             DispatcherTimer timer = sender as DispatcherTimer;
             timer.Stop();
+            if (!Enable || Mouse.LeftButton != MouseButtonState.Pressed)
+                return;
             int count = (int)timer.Tag;
             double accel = 1;
             if (IsAccele)
