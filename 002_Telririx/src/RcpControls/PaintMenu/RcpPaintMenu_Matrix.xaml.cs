@@ -1120,17 +1120,15 @@ namespace Telririx.RcpControls.PaintMenu
 			double th = 0.0;
 			if (th_rad < 0.0)
 			{
-				// The upper half is scaled by 60 per radian rather than 180/pi, so it spans 0 to
-				// about 188.5 and not 0 to 180. A point straight up gives 1.5708 * 60 = 94.2,
-				// which falls in phase 4.
-				th = Math.Abs(th_rad) * 60.0;
+				// The upper half is scaled by 180/pi per radian, so it spans 0 to 180. A point
+				// straight up gives 90, which falls in phase 4.
+				th = Math.Abs(th_rad) * 180.0 / Math.PI;
 			}
 			else
 			{
-				// The lower half runs from 180 + 3*60 = 360 at angle 0 down to 180 + (3 - pi)*60,
-				// about 171.5, at angle pi. The two halves therefore overlap a little near the
-				// left edge. Bands are chosen from this value exactly as computed.
-				th = 180.0 + (3.0 - th_rad) * 60.0;
+				// The lower half runs from 360 at angle 0 down to 180 at angle pi, so the two
+				// halves meet at the left edge. Bands are chosen from this value exactly as computed.
+				th = 180.0 + (Math.PI - th_rad) * 180.0 / Math.PI;
 			}
 			byte phase = 0;
 			if (11.25 <= th && th < 33.75)
