@@ -1,7 +1,7 @@
 /*
  * Stand-in for cnalib.dll, the native camera network library, and the camera system
  * behind it. It is NOT the real library: it is a small simulated camera system written
- * from the callers in 001_TelririxCommonCnaClassLibrary, so that the library and its
+ * from the callers in Telririx.Common.CnaClassLibrary, so that the library and its
  * tests run on Linux. Built as libcnalib.so (Mono maps DllImport("cnalib.dll") to it).
  *
  * It keeps per-camera state (connected, CHU present, power, each item's value with its

@@ -1,4 +1,4 @@
-/* CommandId numbers, mirrored from 001_TelririxCommonCnaClassLibrary/src/CommandId.cs. */
+/* CommandId numbers, mirrored from Telririx.Common.CnaClassLibrary/src/CommandId.cs. */
 #ifndef COMMAND_ID_H
 #define COMMAND_ID_H
 
