@@ -328,15 +328,15 @@ namespace Telririx.PcRcp
             if (scanNo == 0)
             {
                 app.Cna.SendCamPwCtrlCom(isCcp, CommandModifier.CM_GET, 0, 0, null, true);
-                Thread.Sleep(300);
+                Thread.Sleep(Cnalib.CAMPW_REPLY_WAIT_TIME);
 
                 if (app.CnsMode == CnsConnectionSetting.CCP)
                 {
                     app.Cna.SendCcuCameraNumberReqCom(false, null, true);
-                    Thread.Sleep(18);
+                    Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 
                     app.Cna.SendChuCameraNumberReqCom(false, null, true);
-                    Thread.Sleep(18);
+                    Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 }
             }
 

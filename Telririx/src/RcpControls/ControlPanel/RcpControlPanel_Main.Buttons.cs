@@ -352,7 +352,7 @@ namespace Telririx.RcpControls.ControlPanel
                 // camselが返ってくるまで最大180ms待つ
                 for (int i = 0; i < 10; i++)
                 {
-                    System.Threading.Thread.Sleep(18);
+                    System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                     if (app.Cna.CameraNo.m_valid && app.Cna.CameraNo.m_value == m_panelcameraNo)
                     {
                         break;
@@ -674,7 +674,7 @@ namespace Telririx.RcpControls.ControlPanel
                     // Page 0 is sent before charon, with an 18 ms pause between them, so the
                     // display always starts from the first page. Reordering these would turn the
                     // display on before the page is set.
-                    System.Threading.Thread.Sleep(18);
+                    System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                     // charonを送る
                     app.Cna.SendCharacterOnCom(CommandModifier.CM_ABS, true, null);
                 }

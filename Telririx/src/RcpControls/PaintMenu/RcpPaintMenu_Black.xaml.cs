@@ -172,11 +172,11 @@ namespace Telririx.RcpControls.PaintMenu
                 // Each clear is sent separately with an 18 ms pause between sends, in the fixed
                 // order red, green, blue, master. Removing the pauses puts the four commands back
                 // to back.
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 BlackG_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 BlackB_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 BlackMaster_Clear();
             }
         }

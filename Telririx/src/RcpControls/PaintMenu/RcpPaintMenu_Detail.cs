@@ -328,16 +328,16 @@ namespace Telririx.RcpControls.PaintMenu
                 // Each clear is followed by an 18 ms pause so the four commands are sent spaced
                 // apart. The sleeps run on the calling thread, so the UI is blocked for about 72
                 // ms in total.
-                System.Threading.Thread.Sleep( 18 );
+                System.Threading.Thread.Sleep( Telririx.Common.CnaClassLibrary.Cnalib.SEND_COMMAND_WAIT_TIME );
 
                 Limiter_Clear();
-                System.Threading.Thread.Sleep( 18 );
+                System.Threading.Thread.Sleep( Telririx.Common.CnaClassLibrary.Cnalib.SEND_COMMAND_WAIT_TIME );
 
                 Crispening_Clear();
-                System.Threading.Thread.Sleep( 18 );
+                System.Threading.Thread.Sleep( Telririx.Common.CnaClassLibrary.Cnalib.SEND_COMMAND_WAIT_TIME );
 
                 LevelDep_Clear();
-                System.Threading.Thread.Sleep( 18 );
+                System.Threading.Thread.Sleep( Telririx.Common.CnaClassLibrary.Cnalib.SEND_COMMAND_WAIT_TIME );
             }
         }
     }

@@ -381,11 +381,11 @@ namespace Telririx.RcpControls.PaintMenu
                 this.FlareR_Clear();
                 // The 18 ms pauses space out the four clear commands. This blocks the UI thread
                 // for about 54 ms in total.
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 this.FlareG_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 this.FlareB_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 this.FlareMaster_Clear();
             }
         }

@@ -411,11 +411,11 @@ namespace Telririx.RcpControls.PaintMenu
                 // Each clear is spaced by an 18 ms pause on the calling thread, so the four clears
                 // take about 54 ms in all and the UI is blocked meanwhile. The step value is not
                 // cleared.
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 GammaG_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 GammaB_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 GammaMaster_Clear();
             }
         }

@@ -941,7 +941,7 @@ namespace Telririx.RcpControls.PaintMenu
                     me.app.Cna.SendSceneFileNoCom(false, null, true);
                     // Blocks the UI thread 18 ms between the two requests so they go out as
                     // separate commands.
-                    System.Threading.Thread.Sleep(18);
+                    System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                     me.app.Cna.SendSceneRequestCom(false, null, true);
                 }
                 else
@@ -1023,7 +1023,7 @@ namespace Telririx.RcpControls.PaintMenu
 
                 for (int i = 0; i < 10; ++i)
                 {
-                    System.Threading.Thread.Sleep(18);
+                    System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                     if (app.Cna.CameraNo.m_valid && app.Cna.CameraNo.m_value == m_panelcameraNo)
                     {
                         break;

@@ -1008,15 +1008,15 @@ namespace Telririx.RcpControls.PaintMenu
 			if (mret == MessageBoxResult.OK)
 			{
 				RG_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				GB_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				BR_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				GR_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				BG_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				RB_Clear();
 			}
 		}
@@ -1033,7 +1033,7 @@ namespace Telririx.RcpControls.PaintMenu
 			if (mret == MessageBoxResult.OK)
 			{
 				Hue_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				Saturation_Clear();
 			}
 		}

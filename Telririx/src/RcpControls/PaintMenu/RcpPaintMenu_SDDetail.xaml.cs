@@ -311,13 +311,13 @@ namespace Telririx.RcpControls.PaintMenu
                 Level_Clear();
                 // Each reset is followed by an 18 ms pause that spaces out the sends. The four
                 // pauses block the calling thread, here the UI thread, for about 72 ms in total.
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 Limiter_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 Crispening_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 LevelDep_Clear();
-                Thread.Sleep(18);
+                Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
             }
         }
 

@@ -772,16 +772,16 @@ namespace Telririx.RcpControls.PaintMenu
                 // Each clear is followed by an 18 ms pause on the UI thread, so the four commands
                 // go out spaced apart rather than back to back; the whole clear blocks the UI for
                 // about 72 ms.
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 
                 Phase_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 
                 Width_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 
                 Saturation_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
             }
         }
         #endregion

@@ -332,9 +332,9 @@ namespace Telririx.RcpControls.PaintMenu
                 WhiteR_Clear();
                 // The 18 ms sleep between the three clears spaces the commands out, and it blocks
                 // the calling thread for about 36 ms in total.
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 WhiteG_Clear();
-                System.Threading.Thread.Sleep(18);
+                System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
                 WhiteB_Clear();
             }
         }

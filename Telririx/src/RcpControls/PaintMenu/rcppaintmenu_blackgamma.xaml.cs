@@ -316,11 +316,11 @@ namespace Telririx.RcpControls.PaintMenu
 				this.BlackGammaR_Clear();
 				// The four clears go out one at a time with an 18 ms pause between them, blocking
 				// the UI thread for about 54 ms in total.
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				this.BlackGammaG_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				this.BlackGammaB_Clear();
-				System.Threading.Thread.Sleep(18);
+				System.Threading.Thread.Sleep(Cnalib.SEND_COMMAND_WAIT_TIME);
 				this.BlackGammaMaster_Clear();
 			}
 			
