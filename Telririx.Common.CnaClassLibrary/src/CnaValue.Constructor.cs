@@ -54,13 +54,13 @@ namespace Telririx.Common.CnaClassLibrary
 			// index from 0 to 255 can be read before the first reply arrives.
 			m_ccuDiagnosisStatus.m_value =
 				DiagnosisStatusValue
-					.Repeat(DiagnosisStatus.DIAG_UNDEF, 0, 256);
+					.Repeat(DiagnosisStatus.DIAG_UNDEF, 0, Cnalib.DIAGNOSIS_MAX_BOARD_NUM);
 
 			m_chuDiagnosisStatus.m_valid = false;
 			m_chuDiagnosisStatus.m_fource = false;
 			m_chuDiagnosisStatus.m_value =
 				DiagnosisStatusValue
-					.Repeat(DiagnosisStatus.DIAG_UNDEF, 0, 256);
+					.Repeat(DiagnosisStatus.DIAG_UNDEF, 0, Cnalib.DIAGNOSIS_MAX_BOARD_NUM);
 
 			m_ccuCableDiagnosisStatus.m_valid = false;
 			m_ccuCableDiagnosisStatus.m_fource = false;
@@ -1020,7 +1020,7 @@ namespace Telririx.Common.CnaClassLibrary
 
 			// Eleven bars character lines, each starting invalid and empty. Indexes must stay
 			// within 0 to 10.
-			m_bars_character = new CnaStringValue[11] {
+			m_bars_character = new CnaStringValue[Cnalib.BARS_CHAR_MAX_ROW] {
 				new CnaStringValue() { m_valid = false, m_value = string.Empty },
 				new CnaStringValue() { m_valid = false, m_value = string.Empty },
 				new CnaStringValue() { m_valid = false, m_value = string.Empty },
@@ -1371,7 +1371,7 @@ namespace Telririx.Common.CnaClassLibrary
 				m_callTimer = new DispatcherTimer();
 				// The call lamp goes off 1000 ms after its timer is started. Starting the timer is
 				// done outside this constructor.
-				m_callTimer.Interval = TimeSpan.FromMilliseconds(1000);
+				m_callTimer.Interval = TimeSpan.FromMilliseconds(Cnalib.CALL_INTERVAL_TIME);
 				m_callTimer.Tick += (obj, e) =>
 				{
 					// "hh" is the 12-hour clock, so times in the morning and the afternoon print
@@ -1392,7 +1392,7 @@ namespace Telririx.Common.CnaClassLibrary
 				// The red tally timer behaves the same as the call timer. It fires once after 1000
 				// ms and then switches TallyR off.
 				m_tallyRTimer = new DispatcherTimer();
-				m_tallyRTimer.Interval = TimeSpan.FromMilliseconds(1000);
+				m_tallyRTimer.Interval = TimeSpan.FromMilliseconds(Cnalib.TALLY_INTERVAL_TIME);
 				m_tallyRTimer.Tick += (obj, e) =>
 				{
 					System.Console.WriteLine("CnaValue[{0}].TallyR Timer Tickハンドラー DateTime.Now:{1}", m_cameraNumber, DateTime.Now.ToString("hh:mm:ss.fff"));
@@ -1409,7 +1409,7 @@ namespace Telririx.Common.CnaClassLibrary
 				// The green tally timer is one-shot, fires after 1000 ms and then switches TallyG
 				// off.
 				m_tallyGTimer = new DispatcherTimer();
-				m_tallyGTimer.Interval = TimeSpan.FromMilliseconds(1000);
+				m_tallyGTimer.Interval = TimeSpan.FromMilliseconds(Cnalib.TALLY_INTERVAL_TIME);
 				m_tallyGTimer.Tick += (obj, e) =>
 				{
 					System.Console.WriteLine("CnaValue[{0}].TallyG Timer Tickハンドラー DateTime.Now:{1}", m_cameraNumber, DateTime.Now.ToString("hh:mm:ss.fff"));
@@ -1424,7 +1424,7 @@ namespace Telririx.Common.CnaClassLibrary
 				// The yellow tally timer is one-shot, fires after 1000 ms and then switches TallyY
 				// off.
 				m_tallyYTimer = new DispatcherTimer();
-				m_tallyYTimer.Interval = TimeSpan.FromMilliseconds(1000);
+				m_tallyYTimer.Interval = TimeSpan.FromMilliseconds(Cnalib.TALLY_INTERVAL_TIME);
 				m_tallyYTimer.Tick += (obj, e) =>
 				{
 					System.Console.WriteLine("CnaValue[{0}].TallyY Timer Tickハンドラー DateTime.Now:{1}", m_cameraNumber, DateTime.Now.ToString("hh:mm:ss.fff"));

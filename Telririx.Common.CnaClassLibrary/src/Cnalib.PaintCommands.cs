@@ -599,7 +599,7 @@ namespace Telririx.Common.CnaClassLibrary
         {
             // Camera slots run from 0 to 96 inclusive; a negative CameraNo means no target camera
             // has been chosen, so nothing is sent and false is returned.
-            if (CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if (CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -621,15 +621,15 @@ namespace Telririx.Common.CnaClassLibrary
             // leave two modes set in the same packet.
             if (on_off == true)
             {
-                send_shutter_sls_on_com(all, 1, false, cmd, gall);
-                send_shutter_ecs_on_com(all, 1, false, cmd, gall);
-                send_shutter_on_com(all, 1, true, cmd, gall);
+                send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
+                send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, cmd, gall);
             }
             else
             {
                 // Turning off touches only the shutter on flag; the SLS and ECS flags keep their
                 // state.
-                send_shutter_on_com(all, 1, false, cmd, gall);
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
             }
             // The result of each send_* call into the buffer is ignored; only the final SendCom
             // result decides the return value.
@@ -642,7 +642,7 @@ namespace Telririx.Common.CnaClassLibrary
         }
         public bool SendShutterOnCom(bool all, bool gall = true)
         {
-            if (CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if (CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -658,7 +658,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public bool SendShutterSlsOnCom(bool all, bool on_off, bool gall = true)
         {
-            if (CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if (CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -675,13 +675,13 @@ namespace Telririx.Common.CnaClassLibrary
             // mode takes effect.
             if (on_off == true)
             {
-                send_shutter_sls_on_com(all, 1, true, cmd, gall);
-                send_shutter_ecs_on_com(all, 1, false, cmd, gall);
-                send_shutter_on_com(all, 1, true, cmd, gall);
+                send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, true, cmd, gall);
+                send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, cmd, gall);
             }
             else
             {
-                send_shutter_on_com(all, 1, false, cmd, gall);   
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);   
             }
             if (cmd[0] != 0)
             {
@@ -693,7 +693,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public bool SendShutterSlsOnCom(bool all, bool gall = true)
         {
-            if (CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if (CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -709,7 +709,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public bool SendShutterEcsOnCom(bool all, bool on_off, bool gall = true)
         {
-            if(CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if(CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -724,13 +724,13 @@ namespace Telririx.Common.CnaClassLibrary
             // batched packet.
             if (on_off == true)
             {
-                send_shutter_sls_on_com(all, 1, false, cmd, gall);
-                send_shutter_ecs_on_com(all, 1, true, cmd, gall);
-                send_shutter_on_com(all, 1, true, cmd, gall);
+                send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
+                send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, true, cmd, gall);
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, cmd, gall);
             }
             else
             {
-                send_shutter_on_com(all, 1, false, cmd, gall);
+                send_shutter_on_com(all, (int)CommandModifier.CM_ABS, false, cmd, gall);
             }
             if( cmd[0] != 0)
             {
@@ -742,7 +742,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public bool SendShutterEcsOnCom(bool all, bool gall = true)
         {
-            if (CameraNo.m_value < 0 || 96 < CameraNo.m_value)
+            if (CameraNo.m_value < 0 || MAX_CAMERA_NO < CameraNo.m_value)
             {
                 return false;
             }
@@ -768,36 +768,36 @@ namespace Telririx.Common.CnaClassLibrary
             {
                 // OFF skips the camera and validity checks and only clears the shutter on flag.
                 case ShutterModeType.OFF:
-                    rslt = send_shutter_on_com(all, 1, false, null, gall);
+                    rslt = send_shutter_on_com(all, (int)CommandModifier.CM_ABS, false, null, gall);
                     break;
                 case ShutterModeType.SHUTTER:
                     // Here CameraNo.m_valid is also required, in addition to the 0..96 range check
                     // used elsewhere.
-                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= 96) &&
+                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= MAX_CAMERA_NO) &&
                         CnaValueArray[CameraNo.m_value].Shutter.m_valid && CnaValueArray[CameraNo.m_value].ShutterOn.m_valid &&
-                        send_shutter_sls_on_com(all, 1, false, null, gall) &&
-                        send_shutter_ecs_on_com(all, 1, false, null, gall) &&
-                        send_shutter_on_com(all, 1, true, null, gall))
+                        send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, false, null, gall) &&
+                        send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, false, null, gall) &&
+                        send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, null, gall))
                     {
                         rslt = true;
                     }
                     break;
                 case ShutterModeType.SLS:
-                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= 96) &&
+                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= MAX_CAMERA_NO) &&
                         CnaValueArray[CameraNo.m_value].ShutterSls.m_valid && CnaValueArray[CameraNo.m_value].ShutterSlsOn.m_valid &&
-                        send_shutter_sls_on_com(all, 1, true, null, gall) &&
-                        send_shutter_ecs_on_com(all, 1, false, null, gall) &&
-                        send_shutter_on_com(all, 1, true, null, gall))
+                        send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, true, null, gall) &&
+                        send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, false, null, gall) &&
+                        send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, null, gall))
                     {
                         rslt = true;
                     }
                     break;
                 case ShutterModeType.ECS:
-                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= 96) &&
+                    if (CameraNo.m_valid && (0 <= CameraNo.m_value && CameraNo.m_value <= MAX_CAMERA_NO) &&
                         CnaValueArray[CameraNo.m_value].ShutterEcs.m_valid && CnaValueArray[CameraNo.m_value].ShutterEcsOn.m_valid &&
-                        send_shutter_sls_on_com(all, 1, false, null, gall) &&
-                        send_shutter_ecs_on_com(all, 1, true, null, gall) &&
-                        send_shutter_on_com(all, 1, true, null, gall))
+                        send_shutter_sls_on_com(all, (int)CommandModifier.CM_ABS, false, null, gall) &&
+                        send_shutter_ecs_on_com(all, (int)CommandModifier.CM_ABS, true, null, gall) &&
+                        send_shutter_on_com(all, (int)CommandModifier.CM_ABS, true, null, gall))
                     {
                         rslt = true;
                     }
