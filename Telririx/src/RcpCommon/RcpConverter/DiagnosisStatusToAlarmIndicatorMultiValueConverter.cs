@@ -35,7 +35,7 @@ namespace Telririx.RcpCommon.RcpConverter
                     {
                         // Scans all 256 entries of both arrays; any valid array must hold at least
                         // 256 entries or indexing throws.
-                        for (int i = 0; i < 256; i++)
+                        for (int i = 0; i < Cnalib.DIAGNOSIS_MAX_BOARD_NUM; i++)
                         {
                             // Down, lost line and same address are the statuses that light the
                             // alarm; any other status leaves it off.

@@ -285,15 +285,15 @@ namespace Telririx.RcpControls.ControlPanel
                     _this_.imgTallyR.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_Off");
                     _this_.imgTallyG.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_Off");
                     break;
-                case 1:
+                case (byte)Cc_tally_iris.TALLY_RED:
                     _this_.imgTallyR.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_RedOn");
                     _this_.imgTallyG.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_Off");
                     break;
-                case 2:
+                case (byte)Cc_tally_iris.TALLY_GREEN:
                     _this_.imgTallyR.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_Off");
                     _this_.imgTallyG.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_GreenOn");
                     break;
-                case 3:
+                case (byte)Cc_tally_iris.TALLY_BOTH:
                     _this_.imgTallyR.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_RedOn");
                     _this_.imgTallyG.Source = (System.Windows.Media.ImageSource)System.Windows.Application.Current.FindResource("Tally_GreenOn");
                     break;

@@ -1159,10 +1159,10 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_30.Bindings, "BlackMaster");
-                    // MASTER BLACK and every iris-related check pass the byte 24, where most other
+                    // MASTER BLACK and every iris-related check pass PanelEnableMode.PARALLEL_OK (24), where most other
                     // checks pass nothing or 1. Every target in the group must keep the same value
                     // so that they enable together.
-                    Mbind37_30.ConverterParameter = (byte) 24;
+                    Mbind37_30.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.EnableProperty, Mbind37_30);
 
                     // BlackMaster / Enable がtrueの場合のみ有効
@@ -1173,7 +1173,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_31.Bindings, "BlackMaster");
-                    Mbind37_31.ConverterParameter = (byte) 24;
+                    Mbind37_31.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(udMasterBlack, RcpUpDownItemControl.EnableProperty, Mbind37_31);
 
                     // sldMasterBlack(スライダー)
@@ -1189,7 +1189,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_32.Bindings, "BlackMaster");
-                    Mbind37_32.ConverterParameter = (byte) 24;
+                    Mbind37_32.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(sldMasterBlack, IsEnabledProperty, Mbind37_32);
 
                     MultiBinding Mbind37_33 = new MultiBinding
@@ -1197,7 +1197,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
-                        ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte) 24 },
+                        ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte)PanelEnableMode.PARALLEL_OK },
                     };
                     AddBindingCollection(Mbind37_33.Bindings, "BlackMaster");
                     BindingOperations.SetBinding(imgMasterBlackTick, Image.SourceProperty, Mbind37_33);
@@ -1209,7 +1209,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_34.Bindings, "BlackMaster");
-                    Mbind37_34.ConverterParameter = (byte) 24;
+                    Mbind37_34.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblMasterBlackName, IsEnabledProperty, Mbind37_34);
                     #endregion
                     #region [ND]
@@ -1337,7 +1337,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_43.Bindings, "AutoIrisOn");
-                    Mbind37_43.ConverterParameter = (byte) 24;
+                    Mbind37_43.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(btnAutoIris, IsEnabledProperty, Mbind37_43);
 
                     // AutoIrisOn
@@ -1348,7 +1348,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_44.Bindings, "AutoIrisOn");
-                    Mbind37_44.ConverterParameter = (byte) 24;
+                    Mbind37_44.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblAutoIris, IsEnabledProperty, Mbind37_44);
 
                     // Iris
@@ -1359,7 +1359,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_45.Bindings, "Iris");
-                    Mbind37_45.ConverterParameter = (byte) 24;
+                    Mbind37_45.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(udIris, RcpUpDownItemControl.EnableProperty, Mbind37_45);
 
                     // udIris(表示)
@@ -1402,7 +1402,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_46.Bindings, "Iris");
-                    Mbind37_46.ConverterParameter = (byte) 24;
+                    Mbind37_46.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(Iris, Rcp7SegItemControl.EnableProperty, Mbind37_46);
 
                     // sldIris(スライダー)
@@ -1435,7 +1435,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
-                        ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte) 24 },
+                        ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte)PanelEnableMode.PARALLEL_OK },
                     };
                     AddBindingCollection(Mbind37_48.Bindings, "Iris");
                     BindingOperations.SetBinding(sldIris, Image.SourceProperty, Mbind37_48);
@@ -1447,7 +1447,7 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
                     AddBindingCollection(Mbind37_49.Bindings, "Iris");
-                    Mbind37_49.ConverterParameter = (byte) 24;
+                    Mbind37_49.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblIrisName, IsEnabledProperty, Mbind37_49);
                     #endregion
                     #region BindDetail

@@ -656,14 +656,14 @@ namespace Telririx.RcpControls.PaintMenu
                     auto_iris_enable.Mode = BindingMode.OneWay;
                     // Auto iris, iris and master black controls pass 24 instead of 1 to the same
                     // converter.
-                    auto_iris_enable.ConverterParameter = (byte)24;
+                    auto_iris_enable.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(btnAutoIris, UIElement.IsEnabledProperty, auto_iris_enable);
 
                     MultiBinding auto_iris_lbl_enable = new MultiBinding();
                     AddBindingCollection(auto_iris_lbl_enable.Bindings, "AutoIrisOn");
                     auto_iris_lbl_enable.Converter = new EnableMultiValueConverter();
                     auto_iris_lbl_enable.Mode = BindingMode.OneWay;
-                    auto_iris_lbl_enable.ConverterParameter = (byte)24;
+                    auto_iris_lbl_enable.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblAutoIris, UIElement.IsEnabledProperty, auto_iris_lbl_enable);
 
                     /* MASTER-BLACK 7 SEG */
@@ -678,14 +678,14 @@ namespace Telririx.RcpControls.PaintMenu
                     AddBindingCollection(mb_enable.Bindings, "BlackMaster");
                     mb_enable.Converter = new EnableMultiValueConverter();
                     mb_enable.Mode = BindingMode.OneWay;
-                    mb_enable.ConverterParameter = (byte)24;
+                    mb_enable.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.EnableProperty, mb_enable);
 
                     MultiBinding mb_enable_up_down = new MultiBinding();
                     AddBindingCollection(mb_enable_up_down.Bindings, "BlackMaster");
                     mb_enable_up_down.Converter = new EnableMultiValueConverter();
                     mb_enable_up_down.Mode = BindingMode.OneWay;
-                    mb_enable_up_down.ConverterParameter = (byte)24;
+                    mb_enable_up_down.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(udMasterBlack, RcpUpDownItemControl.EnableProperty, mb_enable_up_down);
 
                     /* MASTER-BLACK SLIDER */
@@ -700,7 +700,7 @@ namespace Telririx.RcpControls.PaintMenu
                     AddBindingCollection(mb_slider_enable.Bindings, "BlackMaster");
                     mb_slider_enable.Converter = new EnableMultiValueConverter();
                     mb_slider_enable.Mode = BindingMode.OneWay;
-                    mb_slider_enable.ConverterParameter = (byte)24;
+                    mb_slider_enable.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(sldMasterBlack, UIElement.IsEnabledProperty, mb_slider_enable);
 
                     /* MASTER-BLACK TICK */
@@ -710,14 +710,14 @@ namespace Telririx.RcpControls.PaintMenu
                     mb_tick.Mode = BindingMode.OneWay;
                     // Tick image parameter is the tick type followed by the same byte used for the
                     // enable bindings.
-                    mb_tick.ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_DARK_LONG, (byte)24 };
+                    mb_tick.ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_DARK_LONG, (byte)PanelEnableMode.PARALLEL_OK };
                     BindingOperations.SetBinding(imgMasterBlackTick, Image.SourceProperty, mb_tick);
 
                     MultiBinding mb_lblname = new MultiBinding();
                     AddBindingCollection(mb_lblname.Bindings, "BlackMaster");
                     mb_lblname.Converter = new EnableMultiValueConverter();
                     mb_lblname.Mode = BindingMode.OneWay;
-                    mb_lblname.ConverterParameter = (byte)24;
+                    mb_lblname.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblMasterBlackName, UIElement.IsEnabledProperty, mb_lblname);
 
                     /* IRIS 7 SEG */
@@ -732,14 +732,14 @@ namespace Telririx.RcpControls.PaintMenu
                     AddBindingCollection(iris_enable.Bindings, "Iris");
                     iris_enable.Converter = new EnableMultiValueConverter();
                     iris_enable.Mode = BindingMode.OneWay;
-                    iris_enable.ConverterParameter = (byte)24;
+                    iris_enable.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(Iris, Rcp7SegItemControl.EnableProperty, iris_enable);
 
                     MultiBinding iris_enable_up_down = new MultiBinding();
                     AddBindingCollection(iris_enable_up_down.Bindings, "Iris");
                     iris_enable_up_down.Converter = new EnableMultiValueConverter();
                     iris_enable_up_down.Mode = BindingMode.OneWay;
-                    iris_enable_up_down.ConverterParameter = (byte)24;
+                    iris_enable_up_down.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(udIris, RcpUpDownItemControl.EnableProperty, iris_enable_up_down);
 
                     /* IRIS SLIDER */
@@ -788,14 +788,14 @@ namespace Telririx.RcpControls.PaintMenu
                     AddBindingCollection(iris_tick.Bindings, "Iris");
                     iris_tick.Converter = new SliderTickEnableMultiValueConverter();
                     iris_tick.Mode = BindingMode.OneWay;
-                    iris_tick.ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_DARK_LONG, (byte)24 };
+                    iris_tick.ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_DARK_LONG, (byte)PanelEnableMode.PARALLEL_OK };
                     BindingOperations.SetBinding(imgIrisTick, Image.SourceProperty, iris_tick);
 
                     MultiBinding iris_lblname = new MultiBinding();
                     AddBindingCollection(iris_lblname.Bindings, "Iris");
                     iris_lblname.Converter = new EnableMultiValueConverter();
                     iris_lblname.Mode = BindingMode.OneWay;
-                    iris_lblname.ConverterParameter = (byte)24;
+                    iris_lblname.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
                     BindingOperations.SetBinding(lblIrisName, UIElement.IsEnabledProperty, iris_lblname);
 
                     /* END */
