@@ -12,9 +12,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public void UnsetUpdateCallback()
         {
-            // The cast gives the null a delegate type, so the call binds to the delegate-typed
-            // parameter and the update callback is removed.
-            set_update_callback( (UpdateCallBackCnaProc)null );
+            set_update_callback( null );
         }
 
         /// <summary>
@@ -30,9 +28,7 @@ namespace Telririx.Common.CnaClassLibrary
 
         public void UnsetCaptCallback()
         {
-            // The cast gives the null a delegate type, so the call binds to the capture-callback
-            // parameter.
-            set_capt_callback( (CaptCallBackCnaProc)null );
+            set_capt_callback( null );
         }
 
         public bool IsChuExist()

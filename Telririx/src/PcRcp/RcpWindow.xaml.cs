@@ -292,7 +292,7 @@ namespace Telririx.PcRcp
             this.RcpCameraScanning = true;
             // Each start begins a fresh round at position 0, with the command list rebuilt for the
             // tab that is selected now.
-            this.m_rcpCameraScanTimer.Tag = new object[] { (int)0, rcpCameraScanCommands };
+            this.m_rcpCameraScanTimer.Tag = new object[] { 0, rcpCameraScanCommands };
             this.m_rcpCameraScanTimer.Interval = TimeSpan.FromMilliseconds(100);
             this.m_rcpCameraScanTimer.Start();
         }

@@ -41,7 +41,7 @@ namespace Telririx.RcpControls.Items
 
         public static readonly DependencyProperty EnableProperty =
             DependencyProperty.Register("Enable", typeof(bool), typeof(RcpUpDownItemControl),
-            new FrameworkPropertyMetadata((bool)false, new PropertyChangedCallback(OnEnableChanged)));
+            new FrameworkPropertyMetadata(false, new PropertyChangedCallback(OnEnableChanged)));
 
         public bool Enable
         {

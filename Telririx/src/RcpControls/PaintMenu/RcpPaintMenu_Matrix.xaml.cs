@@ -812,12 +812,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void RG_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void RG_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixRGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		/// <summary>
@@ -831,12 +831,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void GB_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void GB_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixGBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		private void GB_Clear()
@@ -846,12 +846,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void BR_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void BR_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixBRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		private void BR_Clear()
@@ -861,12 +861,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void GR_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void GR_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixGRCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		private void GR_Clear()
@@ -876,12 +876,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void BG_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void BG_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixBGCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		private void BG_Clear()
@@ -891,12 +891,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void RB_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_REL, (short)(value), null, false);
+			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_REL, value, null, false);
 		}
 
 		private void RB_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_ABS, (short)(value), null, false);
+			app.Cna.SendMatrixRBCom(app.Cna.AllOn, CommandModifier.CM_ABS, value, null, false);
 		}
 
 		private void RB_Clear()
@@ -968,12 +968,12 @@ namespace Telririx.RcpControls.PaintMenu
 		/// </summary>
 		private void Hue_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, value, null, false);
 		}
 
 		private void Hue_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixHueCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, value, null, false);
 		}
 
 		private void Hue_Clear()
@@ -983,12 +983,12 @@ namespace Telririx.RcpControls.PaintMenu
 
 		private void Saturation_ChangeRel(short value)
 		{
-			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_REL, app.Cna.MatrixPhase, value, null, false);
 		}
 
 		private void Saturation_ChangeAbs(short value)
 		{
-			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, (short)(value), null, false);
+			app.Cna.SendMatrixSaturationCom(app.Cna.AllOn, CommandModifier.CM_ABS, app.Cna.MatrixPhase, value, null, false);
 		}
 
 		private void Saturation_Clear()

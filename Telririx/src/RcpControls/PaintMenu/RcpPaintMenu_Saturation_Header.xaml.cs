@@ -134,7 +134,7 @@ namespace Telririx.RcpControls.PaintMenu
                         app.Cna.CnaValueArray[m_panelcameraNo].ChuSaturationEnable.m_value &&
                         app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_valid)
                     {
-                        app.Cna.SendChuSaturationOnCom(true, CommandModifier.CM_ABS, !(bool)(app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_value));
+                        app.Cna.SendChuSaturationOnCom(true, CommandModifier.CM_ABS, !app.Cna.CnaValueArray[m_panelcameraNo].SaturationChuSatOn.m_value);
                     }
                 }
                 else

@@ -179,9 +179,9 @@ namespace Telririx.RcpControls.PaintMenu
 		//Black GammaButtonのPreviewMouseLeftButtonDownイベント
 		private void btnBlackGamma_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
-			// ButtonTrigger value zero means sending on mouse-down instead of on click; the body
+			// ButtonTrigger Down means sending on mouse-down instead of on click; the body
 			// mirrors the Click handler.
-			if ((int)app.ButtonTrigger == CommonValue.ZERO)
+			if (app.ButtonTrigger == App.ButtonExecType.Down)
 			{
 				if (this.app.Cna.AllOn)
 				{

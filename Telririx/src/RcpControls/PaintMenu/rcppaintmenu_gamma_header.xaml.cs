@@ -66,7 +66,7 @@ namespace Telririx.RcpControls.PaintMenu
                 binding.Converter = (IValueConverter)new CnaBoolValueToBlueCustomButtonStyleConverter();
                 // With false as the parameter, the converter picks the style from the GammaOn
                 // value as it is.
-                binding.ConverterParameter = (bool)false;
+                binding.ConverterParameter = false;
                 binding.Mode = BindingMode.OneWay;
                 System.Windows.Data.BindingOperations.SetBinding(btnGamma, Button.StyleProperty, binding);
 
