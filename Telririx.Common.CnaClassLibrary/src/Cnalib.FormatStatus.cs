@@ -111,8 +111,7 @@ namespace Telririx.Common.CnaClassLibrary
             {
                 // On failure only the valid flag changes. The previous number, name and permission
                 // stay in the entry.
-                var tmp = CnaValueArray[cam_no].MatrixSelectStat1;
-                CnaValueArray[cam_no].MatrixSelectStat1 = tmp.Valid(false);
+                CnaValueArray[cam_no].MatrixSelectStat1 = CnaValueArray[cam_no].MatrixSelectStat1.Valid(false);
             }
 
             // Return 2 repeats the return 1 steps with the reused locals. Each local is
@@ -132,8 +131,7 @@ namespace Telririx.Common.CnaClassLibrary
             }
             else
             {
-                var tmp = CnaValueArray[cam_no].MatrixSelectStat2;
-                CnaValueArray[cam_no].MatrixSelectStat2 = tmp.Valid(false);
+                CnaValueArray[cam_no].MatrixSelectStat2 = CnaValueArray[cam_no].MatrixSelectStat2.Valid(false);
             }
 
             num = GetRssStatus(ReturnSettingStatusType.RSS_RETURN3);
@@ -151,8 +149,7 @@ namespace Telririx.Common.CnaClassLibrary
             }
             else
             {
-                var tmp = CnaValueArray[cam_no].MatrixSelectStat3;
-                CnaValueArray[cam_no].MatrixSelectStat3 = tmp.Valid(false);
+                CnaValueArray[cam_no].MatrixSelectStat3 = CnaValueArray[cam_no].MatrixSelectStat3.Valid(false);
             }
 
             num = GetRssStatus(ReturnSettingStatusType.RSS_RETURN4);

@@ -72,9 +72,7 @@ namespace Telririx.RcpCommon.RcpConverter
             string shape_xml = XamlWriter.Save(shape);
             StringReader string_reader = new StringReader(shape_xml);
             XmlReader xml_reader = XmlReader.Create(string_reader);
-            Grid value_grid = (Grid)XamlReader.Load(xml_reader);
-
-            return value_grid;
+            return (Grid)XamlReader.Load(xml_reader);
         }
 
 #pragma warning restore 0612, 0618

@@ -95,9 +95,7 @@ namespace Telririx.RcpCommon.RcpResources
             grid.Children.Add(part2);
             grid.Children.Add(part3);
 
-            VisualBrush brush = new VisualBrush(grid);
-
-            return brush;
+            return new VisualBrush(grid);
 
         }//end Convert
 

@@ -129,8 +129,7 @@ namespace Telririx.RcpControls.Items
                 m_spinboxwidht = value;
                 // The text box width is the spin box width less the button width. For example, 100
                 // - 20 gives 80, which matches the XAML layout.
-                double btnWidth = (m_spinboxwidht - buttonUp.Width);
-                textBoxValue.Width = btnWidth;
+                textBoxValue.Width = m_spinboxwidht - buttonUp.Width;
                 // Reapplies the current alignment because the label margin depends on
                 // SpinboxWidth.
                 LabelAlignment = m_lblAlign;

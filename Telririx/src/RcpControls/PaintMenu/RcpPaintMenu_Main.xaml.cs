@@ -1410,8 +1410,7 @@ namespace Telririx.RcpControls.PaintMenu
                         {
                             m_dtBringIntoView.Stop();
 
-                            RcpCustomExpander temp_ex = (RcpCustomExpander)m_dtBringIntoView.Tag;
-                            DoBringIntoView(temp_ex);
+                            DoBringIntoView((RcpCustomExpander)m_dtBringIntoView.Tag);
                         };
                     }
 
