@@ -881,7 +881,6 @@ namespace Telririx.Common.CnaClassLibrary
         /// a setting change was made to another camera before
         /// sending a save on this one.
         /// This is needed to prevent this camera graying out.
-        /// See LCA-2029
         /// </summary>
         [XmlIgnore()]
         public bool ReservePanelActive
@@ -911,7 +910,7 @@ namespace Telririx.Common.CnaClassLibrary
         /// This value indicates if the camera associated with this instance is
         /// one of the camera involved in matrix update.
         /// This information is required to determine if the iris text shown by the
-        /// Op Indicator (hpModule) should be grayed out. See story LCA-1710
+        /// Op Indicator (hpModule) should be grayed out.
         /// </summary>
         [XmlIgnore()]
         public bool IrisMbActive

@@ -758,14 +758,12 @@ namespace Telririx.Common.CnaClassLibrary
         [DllImport("cnalib.dll", EntryPoint = "send_white_colortemp_balance_com")]
         private static extern bool send_white_colortemp_balance_com(bool all, int mod, Int16 data,
                                                         byte[] com, bool gall);
-// 20130321追加(画像調整性向上案対応) -------------------------
         [DllImport("cnalib.dll", EntryPoint = "send_white_colortemp_ctemp_com")]
         private static extern bool send_white_colortemp_ctemp_com(bool all, int mod, Int16 data,
                                                       byte[] com, bool gall);
         [DllImport("cnalib.dll", EntryPoint = "send_white_colortemp_ctemp_disp_com")]
         private static extern bool send_white_colortemp_ctemp_disp_com(bool all, int mod, Int16 data,
                                                       byte[] com, bool gall);
-//----------------------------------------------------------------------
 
         [DllImport("cnalib.dll", EntryPoint = "send_white_awb_com")]
         private static extern bool send_white_awb_com(bool all, byte stat,
@@ -863,16 +861,12 @@ namespace Telririx.Common.CnaClassLibrary
         private static extern bool send_detail_b_limiter_com(bool all, int mod, Int16 data,
                                                         byte[] com, bool gall);
 
-// 03-05 2013.05.02 DetailFineプロパティ追加
         [DllImport("cnalib.dll", EntryPoint = "send_detail_fine_com")]
         private static extern bool send_detail_fine_com(bool all, int mod, Int16 data,
                                                         byte[] com, bool gall);
-// End
-// 20130322追加(画像調整性向上案対応) -------------------
         [DllImport("cnalib.dll", EntryPoint = "send_detail_knee_aperture_com")]
         private static extern bool send_detail_knee_aperture_com(bool all, int mod, Int16 data,
                                                         byte[] com, bool gall);
-//------------------------------------------------------
 
         [DllImport("cnalib.dll", EntryPoint = "send_detail_panel_clear_com")]
         private static extern bool send_detail_panel_clear_com();

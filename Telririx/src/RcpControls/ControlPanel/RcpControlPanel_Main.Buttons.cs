@@ -307,7 +307,6 @@ namespace Telririx.RcpControls.ControlPanel
         /// </summary>
         /// <param name="obj">依存オブジェクト</param>
         /// <param name="args">イベント引数</param>
-        /// <remarks>2020/07/13 RCPBTS-5119対応</remarks>
         private static void OnStandardfileRecalledNoChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             RcpControlPanel_Main _this_ = (RcpControlPanel_Main)obj;
@@ -465,7 +464,6 @@ namespace Telririx.RcpControls.ControlPanel
         /// <summary>
         /// タイマをスタートする
         /// </summary>
-        /// <remarks>2020/07/13 RCPBTS-5119対応</remarks>
         private void StartCallTimer()
         {
             // The timer is created once and reused. The 500 ms interval is the gap between
@@ -484,7 +482,6 @@ namespace Telririx.RcpControls.ControlPanel
         /// <summary>
         /// タイマをストップする
         /// </summary>
-        /// <remarks>2020/07/13 RCPBTS-5119対応</remarks>
         private void StopCallTimer()
         {
             if (m_CallTimer != null && m_CallTimer.IsEnabled)
@@ -496,7 +493,6 @@ namespace Telririx.RcpControls.ControlPanel
         /// </summary>
         /// <param name="sender">イベントの発生源</param>
         /// <param name="e">イベント引数</param>
-        /// <remarks>2020/07/13 RCPBTS-5119対応</remarks>
         private void CallTimer_Tick(object sender, EventArgs e)
         {
             DispatcherTimer timer = sender as DispatcherTimer;
