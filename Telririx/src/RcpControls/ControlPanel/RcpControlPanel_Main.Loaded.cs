@@ -443,18 +443,18 @@ namespace Telririx.RcpControls.ControlPanel
                     #region ParallelInd(パラレル時表示)
 
                     // paraがONになったらシステム予備が点灯する。
-                    Binding bind58_1 = new Binding("Parallel") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding imgParaSourceBinding = new Binding("Parallel") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // The Parallel flag drives the indicator image directly through the converter.
                     // No enable check is applied to it.
-                    bind58_1.Converter = new BoolToParallelIndicatorConverter();
-                    BindingOperations.SetBinding(imgPara, Image.SourceProperty, bind58_1);
+                    imgParaSourceBinding.Converter = new BoolToParallelIndicatorConverter();
+                    BindingOperations.SetBinding(imgPara, Image.SourceProperty, imgParaSourceBinding);
                     #endregion
                     #region TallyIndicator(TALLYランプ)
 
                     // The tally lamp is bound on the panel's own TallyProperty, not on an element.
                     // Whatever reacts to that property decides how the red and green inputs are
                     // shown.
-                    MultiBinding bind58_2 = new MultiBinding
+                    MultiBinding tallyBinding = new MultiBinding
                                                 {
                                                     Bindings =
                                                         {
@@ -464,14 +464,14 @@ namespace Telririx.RcpControls.ControlPanel
                                                     Converter = new TallyIndicatorMultiValueConverter(),
                                                     Mode = BindingMode.OneWay
                                                 };
-                    BindingOperations.SetBinding(this, TallyProperty, bind58_2);
+                    BindingOperations.SetBinding(this, TallyProperty, tallyBinding);
                     #endregion
                     #region AlarmIndicator(状態ランプ)
 
                     // The order of the bindings here (Connect, then CCU diagnosis, then CHU
                     // diagnosis) is the order of the values array the converter receives.
                     // Reordering them changes what the converter reads.
-                    MultiBinding bind58_3 = new MultiBinding
+                    MultiBinding imgAlarmSourceBinding = new MultiBinding
                                                 {
                                                     Bindings =
                                                         {
@@ -482,24 +482,24 @@ namespace Telririx.RcpControls.ControlPanel
                                                     Converter = new DiagnosisStatusToAlarmIndicatorMultiValueConverter(),
                                                     Mode = BindingMode.OneWay
                                                 };
-                    BindingOperations.SetBinding(imgAlarm, Image.SourceProperty, bind58_3);
+                    BindingOperations.SetBinding(imgAlarm, Image.SourceProperty, imgAlarmSourceBinding);
                     #endregion
 
                     #region [予備パネル]ボタン
                     // ReservePanelActive(予備パネル)
-                    Binding bind58_4 = new Binding("ReservePanelActive") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_4.Converter = new BoolToButtonStatusConverter();
-                    BindingOperations.SetBinding(btnActive, RcpCustomImageButton.StatusProperty, bind58_4);
+                    Binding btnActiveStatusBinding = new Binding("ReservePanelActive") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnActiveStatusBinding.Converter = new BoolToButtonStatusConverter();
+                    BindingOperations.SetBinding(btnActive, RcpCustomImageButton.StatusProperty, btnActiveStatusBinding);
                     #endregion
                     #region [RCPからのCALL指示値]ボタン
 
                     // Call(CALL)
-                    Binding bind58_5 = new Binding("Call") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_5.Converter = new BoolToButtonStatusConverter();
-                    BindingOperations.SetBinding(btnCall, RcpCustomImageButton.StatusProperty, bind58_5);
+                    Binding btnCallStatusBinding = new Binding("Call") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnCallStatusBinding.Converter = new BoolToButtonStatusConverter();
+                    BindingOperations.SetBinding(btnCall, RcpCustomImageButton.StatusProperty, btnCallStatusBinding);
 
                     // Call/Enable/Modeチェック 
-                    MultiBinding Mbind58_1 = new MultiBinding
+                    MultiBinding btnCallIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
@@ -510,37 +510,37 @@ namespace Telririx.RcpControls.ControlPanel
                     // target gets its own MultiBinding instance, even where the contents are the
                     // same, because a MultiBinding becomes sealed once it is in use and cannot be
                     // shared.
-                    AddBindingCollection(Mbind58_1.Bindings, "Call");
+                    AddBindingCollection(btnCallIsEnabledBinding.Bindings, "Call");
                     // The byte parameter is passed to EnableMultiValueConverter unchanged. Targets
                     // that are meant to behave the same must get the same value, as btnCall and
                     // lblCall do here.
-                    Mbind58_1.ConverterParameter = (byte) 1;
+                    btnCallIsEnabledBinding.ConverterParameter = (byte) 1;
 
-                    BindingOperations.SetBinding(btnCall, IsEnabledProperty, Mbind58_1);
+                    BindingOperations.SetBinding(btnCall, IsEnabledProperty, btnCallIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_2 = new MultiBinding
+                    MultiBinding lblCallIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_2.Bindings, "Call");
+                    AddBindingCollection(lblCallIsEnabledBinding.Bindings, "Call");
 
-                    Mbind58_2.ConverterParameter = (byte) 1;
+                    lblCallIsEnabledBinding.ConverterParameter = (byte) 1;
 
-                    BindingOperations.SetBinding(lblCall, IsEnabledProperty, Mbind58_2);
+                    BindingOperations.SetBinding(lblCall, IsEnabledProperty, lblCallIsEnabledBinding);
                     #endregion
                     #region [PREVIEW] 
 
                     // PreviewLedOn(プレビュー表示灯点灯)
-                    Binding bind58_6 = new Binding("PreviewLedOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_6.Converter = new CnaBoolValueToButtonStatusConverter();
+                    Binding btnPreviewStatusBinding = new Binding("PreviewLedOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnPreviewStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnPreview, RcpCustomImageButton.StatusProperty, bind58_6);
+                    BindingOperations.SetBinding(btnPreview, RcpCustomImageButton.StatusProperty, btnPreviewStatusBinding);
 
                     // Enable
-                    MultiBinding Mbind58_3 = new MultiBinding
+                    MultiBinding btnPreviewIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
@@ -548,98 +548,98 @@ namespace Telririx.RcpControls.ControlPanel
                     };
                     // A null item name is passed for PREVIEW, unlike the other buttons. What the
                     // enable check reads then depends on how AddBindingCollection handles null.
-                    AddBindingCollection(Mbind58_3.Bindings, null);
-                    Mbind58_3.ConverterParameter = (byte) 1;
+                    AddBindingCollection(btnPreviewIsEnabledBinding.Bindings, null);
+                    btnPreviewIsEnabledBinding.ConverterParameter = (byte) 1;
 
-                    BindingOperations.SetBinding(btnPreview, IsEnabledProperty, Mbind58_3);
+                    BindingOperations.SetBinding(btnPreview, IsEnabledProperty, btnPreviewIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_4 = new MultiBinding
+                    MultiBinding lblPreviewIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_4.Bindings, null);
-                    Mbind58_4.ConverterParameter = (byte) 1;
+                    AddBindingCollection(lblPreviewIsEnabledBinding.Bindings, null);
+                    lblPreviewIsEnabledBinding.ConverterParameter = (byte) 1;
 
-                    BindingOperations.SetBinding(lblPreview, IsEnabledProperty, Mbind58_4);
+                    BindingOperations.SetBinding(lblPreview, IsEnabledProperty, lblPreviewIsEnabledBinding);
                     #endregion
                     #region [BARS]
 
                     // ModeBarsOn(BARS)
-                    Binding bind58_7 = new Binding("ModeBarsOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_7.Converter = new CnaBoolValueToButtonStatusConverter();
+                    Binding btnBarsStatusBinding = new Binding("ModeBarsOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnBarsStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnBars, RcpCustomImageButton.StatusProperty, bind58_7);
+                    BindingOperations.SetBinding(btnBars, RcpCustomImageButton.StatusProperty, btnBarsStatusBinding);
 
                     // BarsMode/Enableチェック 
-                    MultiBinding Mbind58_5 = new MultiBinding
+                    MultiBinding btnBarsIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_5.Bindings, "ModeBarsOn");
+                    AddBindingCollection(btnBarsIsEnabledBinding.Bindings, "ModeBarsOn");
                     // Setting the parameter to null explicitly has the same effect as leaving it
                     // unset. The BARS and CLOSE checks therefore run the converter with no
                     // parameter.
-                    Mbind58_5.ConverterParameter = null;
+                    btnBarsIsEnabledBinding.ConverterParameter = null;
 
-                    BindingOperations.SetBinding(btnBars, IsEnabledProperty, Mbind58_5);
+                    BindingOperations.SetBinding(btnBars, IsEnabledProperty, btnBarsIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_6 = new MultiBinding
+                    MultiBinding lblBarsIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_6.Bindings, "ModeBarsOn");
-                    Mbind58_6.ConverterParameter = null;
+                    AddBindingCollection(lblBarsIsEnabledBinding.Bindings, "ModeBarsOn");
+                    lblBarsIsEnabledBinding.ConverterParameter = null;
 
-                    BindingOperations.SetBinding(lblBars, IsEnabledProperty, Mbind58_6);
+                    BindingOperations.SetBinding(lblBars, IsEnabledProperty, lblBarsIsEnabledBinding);
                     #endregion
                     #region [CLOSE]
 
                     // ModeCloseOn(CLOSE)
-                    Binding bind58_8 = new Binding("ModeCloseOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_8.Converter = new CnaBoolValueToButtonStatusConverter();
+                    Binding btnCloseStatusBinding = new Binding("ModeCloseOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnCloseStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnClose, RcpCustomImageButton.StatusProperty, bind58_8);
+                    BindingOperations.SetBinding(btnClose, RcpCustomImageButton.StatusProperty, btnCloseStatusBinding);
 
                     // ModeClose/Enableチェック 
-                    MultiBinding Mbind58_7 = new MultiBinding
+                    MultiBinding btnCloseIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_7.Bindings, "ModeCloseOn");
-                    Mbind58_7.ConverterParameter = null;
-                    BindingOperations.SetBinding(btnClose, IsEnabledProperty, Mbind58_7);
+                    AddBindingCollection(btnCloseIsEnabledBinding.Bindings, "ModeCloseOn");
+                    btnCloseIsEnabledBinding.ConverterParameter = null;
+                    BindingOperations.SetBinding(btnClose, IsEnabledProperty, btnCloseIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_8 = new MultiBinding
+                    MultiBinding lblCloseIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_8.Bindings, "ModeCloseOn");
-                    Mbind58_8.ConverterParameter = null;
-                    BindingOperations.SetBinding(lblClose, IsEnabledProperty, Mbind58_8);
+                    AddBindingCollection(lblCloseIsEnabledBinding.Bindings, "ModeCloseOn");
+                    lblCloseIsEnabledBinding.ConverterParameter = null;
+                    BindingOperations.SetBinding(lblClose, IsEnabledProperty, lblCloseIsEnabledBinding);
                     #endregion
                     #region [CHARACTER]
 
                     // CharacterOn(CHARACTER)
-                    Binding bind58_9 = new Binding("CharacterOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_9.Converter = new CnaBoolValueToButtonStatusConverter();
+                    Binding btnCharacterStatusBinding = new Binding("CharacterOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnCharacterStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnCharacter, RcpCustomImageButton.StatusProperty, bind58_9);
+                    BindingOperations.SetBinding(btnCharacter, RcpCustomImageButton.StatusProperty, btnCharacterStatusBinding);
 
                     // CharacterOn/MaxCharacterDisplayPage/CharacterDisplayPageチェック 
-                    MultiBinding Mbind58_9 = new MultiBinding
+                    MultiBinding btnCharacterIsEnabledBinding = new MultiBinding
                     {
                         Bindings =
                         {
@@ -651,10 +651,10 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay
                     };
 
-                    BindingOperations.SetBinding(btnCharacter, IsEnabledProperty, Mbind58_9);
+                    BindingOperations.SetBinding(btnCharacter, IsEnabledProperty, btnCharacterIsEnabledBinding);
 
                     // CharacterOn/MaxCharacterDisplayPage/CharacterDisplayPageチェック 
-                    MultiBinding Mbind58_10 = new MultiBinding
+                    MultiBinding lblCharacterIsEnabledBinding = new MultiBinding
                     {
                         Bindings =
                         {
@@ -665,17 +665,17 @@ namespace Telririx.RcpControls.ControlPanel
                         Converter = new CharacterEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    BindingOperations.SetBinding(lblCharacter, IsEnabledProperty, Mbind58_10);
+                    BindingOperations.SetBinding(lblCharacter, IsEnabledProperty, lblCharacterIsEnabledBinding);
                     #endregion
                     #region [STANDARD RECALL]
                     // StandardfileRecalledNo(現在のセットNo)
-                    Binding bind58_10 = new Binding("StandardfileRecalledNo") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding standardfileRecalledNoBinding = new Binding("StandardfileRecalledNo") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // The recalled standard-file number is bound onto the panel's own dependency
                     // property, not onto btnStandard's status. Whatever reacts to
                     // StandardfileRecalledNoProperty decides how the button is shown.
-                    BindingOperations.SetBinding(this, StandardfileRecalledNoProperty, bind58_10);
+                    BindingOperations.SetBinding(this, StandardfileRecalledNoProperty, standardfileRecalledNoBinding);
 
-                    MultiBinding Mbind58_11 = new MultiBinding
+                    MultiBinding btnStandardIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
@@ -683,29 +683,29 @@ namespace Telririx.RcpControls.ControlPanel
                     };
                     // The enable check uses StandardfileNowRecall while the display above uses
                     // StandardfileRecalledNo. These are two different camera values.
-                    AddBindingCollection(Mbind58_11.Bindings, "StandardfileNowRecall");
-                    Mbind58_11.ConverterParameter = (byte) 7;
-                    BindingOperations.SetBinding(btnStandard, IsEnabledProperty, Mbind58_11);
+                    AddBindingCollection(btnStandardIsEnabledBinding.Bindings, "StandardfileNowRecall");
+                    btnStandardIsEnabledBinding.ConverterParameter = (byte) 7;
+                    BindingOperations.SetBinding(btnStandard, IsEnabledProperty, btnStandardIsEnabledBinding);
 
-                    MultiBinding Mbind58_12 = new MultiBinding
+                    MultiBinding lblStandardIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind58_12.Bindings, "StandardfileNowRecall");
-                    Mbind58_12.ConverterParameter = (byte) 7;
-                    BindingOperations.SetBinding(lblStandard, IsEnabledProperty, Mbind58_12);
+                    AddBindingCollection(lblStandardIsEnabledBinding.Bindings, "StandardfileNowRecall");
+                    lblStandardIsEnabledBinding.ConverterParameter = (byte) 7;
+                    BindingOperations.SetBinding(lblStandard, IsEnabledProperty, lblStandardIsEnabledBinding);
                     #endregion
                     #region [AWB]
                     // WhiteAWB (AWB)
-                    Binding bind58_11 = new Binding("WhiteAWB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_11.Converter = new CnaAutoSetupStatusValueToButtonStatusConverter();
+                    Binding btnAWBStatusBinding = new Binding("WhiteAWB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnAWBStatusBinding.Converter = new CnaAutoSetupStatusValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnAWB, RcpCustomImageButton.StatusProperty, bind58_11);
+                    BindingOperations.SetBinding(btnAWB, RcpCustomImageButton.StatusProperty, btnAWBStatusBinding);
 
                     // AWBm/AutoSetupStatus
-                    MultiBinding Mbind58_13 = new MultiBinding
+                    MultiBinding btnAWBIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new AutoSetupEnableMultiValueConverter(),
@@ -714,33 +714,33 @@ namespace Telririx.RcpControls.ControlPanel
                     // AWB and ABB use AddAutoSetupBindingCollection and
                     // AutoSetupEnableMultiValueConverter instead of the general enable helper.
                     // Moving them to AddBindingCollection would change their inputs.
-                    AddAutoSetupBindingCollection(Mbind58_13.Bindings, "WhiteAWB");
-                    Mbind58_13.ConverterParameter = null;
+                    AddAutoSetupBindingCollection(btnAWBIsEnabledBinding.Bindings, "WhiteAWB");
+                    btnAWBIsEnabledBinding.ConverterParameter = null;
 
-                    BindingOperations.SetBinding(btnAWB, IsEnabledProperty, Mbind58_13);
+                    BindingOperations.SetBinding(btnAWB, IsEnabledProperty, btnAWBIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_14 = new MultiBinding
+                    MultiBinding lblAWBIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new AutoSetupEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddAutoSetupBindingCollection(Mbind58_14.Bindings, "WhiteAWB");
-                    Mbind58_14.ConverterParameter = null;
+                    AddAutoSetupBindingCollection(lblAWBIsEnabledBinding.Bindings, "WhiteAWB");
+                    lblAWBIsEnabledBinding.ConverterParameter = null;
 
-                    BindingOperations.SetBinding(lblAWB, IsEnabledProperty, Mbind58_14);
+                    BindingOperations.SetBinding(lblAWB, IsEnabledProperty, lblAWBIsEnabledBinding);
                     #endregion
                     #region [ABB]
 
                     // BlackABB (ABB)
-                    Binding bind58_12 = new Binding("BlackABB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind58_12.Converter = new CnaAutoSetupStatusValueToButtonStatusConverter();
+                    Binding btnABBStatusBinding = new Binding("BlackABB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnABBStatusBinding.Converter = new CnaAutoSetupStatusValueToButtonStatusConverter();
 
-                    BindingOperations.SetBinding(btnABB, RcpCustomImageButton.StatusProperty, bind58_12);
+                    BindingOperations.SetBinding(btnABB, RcpCustomImageButton.StatusProperty, btnABBStatusBinding);
 
                     // ABBm/AutoSetupStatus
-                    MultiBinding Mbind58_15 = new MultiBinding
+                    MultiBinding btnABBIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new AutoSetupEnableMultiValueConverter(),
@@ -748,75 +748,75 @@ namespace Telririx.RcpControls.ControlPanel
                     };
                     // No ConverterParameter is set on the ABB checks, which matches the explicit
                     // null used for AWB.
-                    AddAutoSetupBindingCollection(Mbind58_15.Bindings, "BlackABB");
+                    AddAutoSetupBindingCollection(btnABBIsEnabledBinding.Bindings, "BlackABB");
 
-                    BindingOperations.SetBinding(btnABB, IsEnabledProperty, Mbind58_15);
+                    BindingOperations.SetBinding(btnABB, IsEnabledProperty, btnABBIsEnabledBinding);
 
                     // 文字の色
-                    MultiBinding Mbind58_16 = new MultiBinding
+                    MultiBinding lblABBIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new AutoSetupEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddAutoSetupBindingCollection(Mbind58_16.Bindings, "BlackABB");
+                    AddAutoSetupBindingCollection(lblABBIsEnabledBinding.Bindings, "BlackABB");
 
-                    BindingOperations.SetBinding(lblABB, IsEnabledProperty, Mbind58_16);
+                    BindingOperations.SetBinding(lblABB, IsEnabledProperty, lblABBIsEnabledBinding);
                     #endregion
                     #region [MASTERGAIN]
 
                     // MasterGain(MASTERGAIN)
-                    System.Windows.Data.Binding bind37 = new Binding("GainMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    System.Windows.Data.Binding masterGainValueBinding = new Binding("GainMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // The master gain display goes through a select converter on GainMaster.
                     // MASTER WHITE GAIN further down reads GainMasterDb, which is a different
                     // value.
-                    bind37.Converter = new CnaByteValueToMasterGainSelect7segConverter();
-                    BindingOperations.SetBinding(MasterGain, Rcp7SegItemControl.ValueProperty, bind37);
+                    masterGainValueBinding.Converter = new CnaByteValueToMasterGainSelect7segConverter();
+                    BindingOperations.SetBinding(MasterGain, Rcp7SegItemControl.ValueProperty, masterGainValueBinding);
 
                     // GainMaster/Enable
-                    MultiBinding Mbind37_1 = new MultiBinding
+                    MultiBinding masterGainEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_1.Bindings, "GainMaster");
-                    BindingOperations.SetBinding(MasterGain, Rcp7SegItemControl.EnableProperty, Mbind37_1);
+                    AddBindingCollection(masterGainEnableBinding.Bindings, "GainMaster");
+                    BindingOperations.SetBinding(MasterGain, Rcp7SegItemControl.EnableProperty, masterGainEnableBinding);
 
                     // GainMasterm/Enableチェック 
-                    MultiBinding Mbind37_2 = new MultiBinding
+                    MultiBinding lblMASTERGAINIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_2.Bindings, "GainMaster");
-                    BindingOperations.SetBinding(lblMASTERGAIN, IsEnabledProperty, Mbind37_2);
+                    AddBindingCollection(lblMASTERGAINIsEnabledBinding.Bindings, "GainMaster");
+                    BindingOperations.SetBinding(lblMASTERGAIN, IsEnabledProperty, lblMASTERGAINIsEnabledBinding);
 
                     // GainMasterm/Enableチェック
-                    MultiBinding Mbind37_3 = new MultiBinding
+                    MultiBinding btnMasterGainUpIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_3.Bindings, "GainMaster");
-                    BindingOperations.SetBinding(btnMasterGainUp, IsEnabledProperty, Mbind37_3);
+                    AddBindingCollection(btnMasterGainUpIsEnabledBinding.Bindings, "GainMaster");
+                    BindingOperations.SetBinding(btnMasterGainUp, IsEnabledProperty, btnMasterGainUpIsEnabledBinding);
 
                     // GainMasterm/Enableチェック 
-                    MultiBinding Mbind37_4 = new MultiBinding
+                    MultiBinding btnMasterGainDownIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_4.Bindings, "GainMaster");
-                    BindingOperations.SetBinding(btnMasterGainDown, IsEnabledProperty, Mbind37_4);
+                    AddBindingCollection(btnMasterGainDownIsEnabledBinding.Bindings, "GainMaster");
+                    BindingOperations.SetBinding(btnMasterGainDown, IsEnabledProperty, btnMasterGainDownIsEnabledBinding);
                     #endregion
                     #region [WHITE] 
 
                     // WhiteR / Enable -> WhiteEnable 
-                    MultiBinding Mbind37_5 = new MultiBinding
+                    MultiBinding lblWhiteIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
@@ -824,553 +824,553 @@ namespace Telririx.RcpControls.ControlPanel
                     };
                     // The WHITE label follows the WhiteR enable check only. WhiteB does not affect
                     // it.
-                    AddBindingCollection(Mbind37_5.Bindings, "WhiteR");
-                    BindingOperations.SetBinding(lblWhite, IsEnabledProperty, Mbind37_5);
+                    AddBindingCollection(lblWhiteIsEnabledBinding.Bindings, "WhiteR");
+                    BindingOperations.SetBinding(lblWhite, IsEnabledProperty, lblWhiteIsEnabledBinding);
                     #endregion
                     #region [ATW]
 
                     // WhiteATWOn(ATW)
-                    Binding bind37_1 = new Binding("WhiteATWOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_1.Converter = new CnaBoolValueToButtonStatusConverter();
-                    BindingOperations.SetBinding(btnAtw, RcpCustomImageButton.StatusProperty, bind37_1);
+                    Binding btnAtwStatusBinding = new Binding("WhiteATWOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnAtwStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
+                    BindingOperations.SetBinding(btnAtw, RcpCustomImageButton.StatusProperty, btnAtwStatusBinding);
 
                     // WhiteATWOn / Enable
-                    MultiBinding Mbind37_6 = new MultiBinding
+                    MultiBinding btnAtwIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_6.Bindings, "WhiteATWOn");
-                    BindingOperations.SetBinding(btnAtw, IsEnabledProperty, Mbind37_6);
+                    AddBindingCollection(btnAtwIsEnabledBinding.Bindings, "WhiteATWOn");
+                    BindingOperations.SetBinding(btnAtw, IsEnabledProperty, btnAtwIsEnabledBinding);
 
                     // WhiteATWOn / Enable
-                    MultiBinding Mbind37_7 = new MultiBinding
+                    MultiBinding lblAtwIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_7.Bindings, "WhiteATWOn");
-                    BindingOperations.SetBinding(lblAtw, IsEnabledProperty, Mbind37_7);
+                    AddBindingCollection(lblAtwIsEnabledBinding.Bindings, "WhiteATWOn");
+                    BindingOperations.SetBinding(lblAtw, IsEnabledProperty, lblAtwIsEnabledBinding);
                     #endregion
                     #region [WHITE RGB]
                     #region WhiteR
                     // WhiteR(WHITE:R)
                     // 10bit表示部のバインドタイプを正規化タイプに変更
-                    Binding bind37_2 = new Binding("WhiteR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding whiteRValueBinding = new Binding("WhiteR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // The 7-segment display and the slider read the same WhiteR value through
                     // different converters: a normalised paint-data converter for the digits and a
                     // slider converter for the slider position.
-                    bind37_2.Converter = new ShortToNormalPaintData7SegConverter();
-                    BindingOperations.SetBinding(WhiteR, Rcp7SegItemControl.ValueProperty, bind37_2);
+                    whiteRValueBinding.Converter = new ShortToNormalPaintData7SegConverter();
+                    BindingOperations.SetBinding(WhiteR, Rcp7SegItemControl.ValueProperty, whiteRValueBinding);
 
                     // WhiteR / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_8 = new MultiBinding
+                    MultiBinding whiteREnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_8.Bindings, "WhiteR");
-                    BindingOperations.SetBinding(WhiteR, Rcp7SegItemControl.EnableProperty, Mbind37_8);
+                    AddBindingCollection(whiteREnableBinding.Bindings, "WhiteR");
+                    BindingOperations.SetBinding(WhiteR, Rcp7SegItemControl.EnableProperty, whiteREnableBinding);
 
                     // WhiteR / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_9 = new MultiBinding
+                    MultiBinding udWhiteRedEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_9.Bindings, "WhiteR");
-                    BindingOperations.SetBinding(udWhiteRed, RcpUpDownItemControl.EnableProperty, Mbind37_9);
+                    AddBindingCollection(udWhiteRedEnableBinding.Bindings, "WhiteR");
+                    BindingOperations.SetBinding(udWhiteRed, RcpUpDownItemControl.EnableProperty, udWhiteRedEnableBinding);
                     #endregion
                     #region sldWhiteRed
                     // WhiteR(WHITE:R)
-                    Binding bind37_3 = new Binding("WhiteR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_3.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldWhiteRed, Slider.ValueProperty, bind37_3);
+                    Binding sldWhiteRedValueBinding = new Binding("WhiteR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldWhiteRedValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldWhiteRed, Slider.ValueProperty, sldWhiteRedValueBinding);
 
                     // WhiteR / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_10 = new MultiBinding
+                    MultiBinding sldWhiteRedIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_10.Bindings, "WhiteR");
-                    BindingOperations.SetBinding(sldWhiteRed, IsEnabledProperty, Mbind37_10);
+                    AddBindingCollection(sldWhiteRedIsEnabledBinding.Bindings, "WhiteR");
+                    BindingOperations.SetBinding(sldWhiteRed, IsEnabledProperty, sldWhiteRedIsEnabledBinding);
 
                     // The tick image is chosen by SliderTickEnableMultiValueConverter. TICK_SHORT
                     // is used for the four colour balance sliders. TICK_LONG is used for master
                     // white gain, master black and iris.
-                    MultiBinding Mbind37_11 = new MultiBinding
+                    MultiBinding imgWhiteRedTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_SHORT },
                     };
-                    AddBindingCollection(Mbind37_11.Bindings, "WhiteR");
-                    BindingOperations.SetBinding(imgWhiteRedTick, Image.SourceProperty, Mbind37_11);
+                    AddBindingCollection(imgWhiteRedTickSourceBinding.Bindings, "WhiteR");
+                    BindingOperations.SetBinding(imgWhiteRedTick, Image.SourceProperty, imgWhiteRedTickSourceBinding);
                     #endregion
                     #region WhiteB
                     // WhiteB(WHITE:B)
                     // 10bit表示部のバインドタイプを正規化タイプに変更
-                    Binding bind37_4 = new Binding("WhiteB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_4.Converter = new ShortToNormalPaintData7SegConverter();
-                    BindingOperations.SetBinding(WhiteB, Rcp7SegItemControl.ValueProperty, bind37_4);
+                    Binding whiteBValueBinding = new Binding("WhiteB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    whiteBValueBinding.Converter = new ShortToNormalPaintData7SegConverter();
+                    BindingOperations.SetBinding(WhiteB, Rcp7SegItemControl.ValueProperty, whiteBValueBinding);
 
                     // WhiteB / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_12 = new MultiBinding
+                    MultiBinding whiteBEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_12.Bindings, "WhiteB");
-                    BindingOperations.SetBinding(WhiteB, Rcp7SegItemControl.EnableProperty, Mbind37_12);
+                    AddBindingCollection(whiteBEnableBinding.Bindings, "WhiteB");
+                    BindingOperations.SetBinding(WhiteB, Rcp7SegItemControl.EnableProperty, whiteBEnableBinding);
 
                     // WhiteB / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_13 = new MultiBinding
+                    MultiBinding udWhiteBlueEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_13.Bindings, "WhiteB");
-                    BindingOperations.SetBinding(udWhiteBlue, RcpUpDownItemControl.EnableProperty, Mbind37_13);
+                    AddBindingCollection(udWhiteBlueEnableBinding.Bindings, "WhiteB");
+                    BindingOperations.SetBinding(udWhiteBlue, RcpUpDownItemControl.EnableProperty, udWhiteBlueEnableBinding);
                     #endregion
                     #region sldWhiteBlue
                     // WhiteB(WHITE:B)
-                    Binding bind37_5 = new Binding("WhiteB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_5.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldWhiteBlue, Slider.ValueProperty, bind37_5);
+                    Binding sldWhiteBlueValueBinding = new Binding("WhiteB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldWhiteBlueValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldWhiteBlue, Slider.ValueProperty, sldWhiteBlueValueBinding);
 
                     // WhiteB / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_14 = new MultiBinding
+                    MultiBinding sldWhiteBlueIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_14.Bindings, "WhiteB");
-                    BindingOperations.SetBinding(sldWhiteBlue, IsEnabledProperty, Mbind37_14);
+                    AddBindingCollection(sldWhiteBlueIsEnabledBinding.Bindings, "WhiteB");
+                    BindingOperations.SetBinding(sldWhiteBlue, IsEnabledProperty, sldWhiteBlueIsEnabledBinding);
 
-                    MultiBinding Mbind37_15 = new MultiBinding
+                    MultiBinding imgWhiteBlueTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_SHORT },
                     };
-                    AddBindingCollection(Mbind37_15.Bindings, "WhiteB");
-                    BindingOperations.SetBinding(imgWhiteBlueTick, Image.SourceProperty, Mbind37_15);
+                    AddBindingCollection(imgWhiteBlueTickSourceBinding.Bindings, "WhiteB");
+                    BindingOperations.SetBinding(imgWhiteBlueTick, Image.SourceProperty, imgWhiteBlueTickSourceBinding);
                     #endregion
 
                     // BlackR / Enable -> BlackEnable 
-                    MultiBinding Mbind37_16 = new MultiBinding
+                    MultiBinding lblBlackIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
                     // The BLACK label follows the BlackR enable check only.
-                    AddBindingCollection(Mbind37_16.Bindings, "BlackR");
-                    BindingOperations.SetBinding(lblBlack, IsEnabledProperty, Mbind37_16);
+                    AddBindingCollection(lblBlackIsEnabledBinding.Bindings, "BlackR");
+                    BindingOperations.SetBinding(lblBlack, IsEnabledProperty, lblBlackIsEnabledBinding);
                     #region BlackR
                     // BlackR(BLACK:R)
                     // 10bit表示部のバインドタイプを正規化タイプに変更
-                    Binding bind37_6 = new Binding("BlackR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_6.Converter = new ShortToNormalPaintData7SegConverter();
-                    BindingOperations.SetBinding(BlackR, Rcp7SegItemControl.ValueProperty, bind37_6);
+                    Binding blackRValueBinding = new Binding("BlackR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    blackRValueBinding.Converter = new ShortToNormalPaintData7SegConverter();
+                    BindingOperations.SetBinding(BlackR, Rcp7SegItemControl.ValueProperty, blackRValueBinding);
 
                     // BlackR / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_17 = new MultiBinding
+                    MultiBinding blackREnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_17.Bindings, "BlackR");
-                    BindingOperations.SetBinding(BlackR, Rcp7SegItemControl.EnableProperty, Mbind37_17);
+                    AddBindingCollection(blackREnableBinding.Bindings, "BlackR");
+                    BindingOperations.SetBinding(BlackR, Rcp7SegItemControl.EnableProperty, blackREnableBinding);
 
                     // BlackR / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_18 = new MultiBinding
+                    MultiBinding udBlackRedEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_18.Bindings, "BlackR");
-                    BindingOperations.SetBinding(udBlackRed, RcpUpDownItemControl.EnableProperty, Mbind37_18);
+                    AddBindingCollection(udBlackRedEnableBinding.Bindings, "BlackR");
+                    BindingOperations.SetBinding(udBlackRed, RcpUpDownItemControl.EnableProperty, udBlackRedEnableBinding);
                     #endregion
                     #region sldBlackRed
                     // BlackR(BLACK:R)
-                    Binding bind37_7 = new Binding("BlackR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_7.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldBlackRed, Slider.ValueProperty, bind37_7);
+                    Binding sldBlackRedValueBinding = new Binding("BlackR") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldBlackRedValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldBlackRed, Slider.ValueProperty, sldBlackRedValueBinding);
 
                     // BlackR / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_19 = new MultiBinding
+                    MultiBinding sldBlackRedIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_19.Bindings, "BlackR");
-                    BindingOperations.SetBinding(sldBlackRed, IsEnabledProperty, Mbind37_19);
+                    AddBindingCollection(sldBlackRedIsEnabledBinding.Bindings, "BlackR");
+                    BindingOperations.SetBinding(sldBlackRed, IsEnabledProperty, sldBlackRedIsEnabledBinding);
 
-                    MultiBinding Mbind37_20 = new MultiBinding
+                    MultiBinding imgBlackRedTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_SHORT },
                     };
-                    AddBindingCollection(Mbind37_20.Bindings, "BlackR");
-                    BindingOperations.SetBinding(imgBlackRedTick, Image.SourceProperty, Mbind37_20);
+                    AddBindingCollection(imgBlackRedTickSourceBinding.Bindings, "BlackR");
+                    BindingOperations.SetBinding(imgBlackRedTick, Image.SourceProperty, imgBlackRedTickSourceBinding);
                     #endregion
                     #region BlackB
                     // BlackB(BLACK:B)
                     // 10bit表示部のバインドタイプを正規化タイプに変更
-                    Binding bind37_8 = new Binding("BlackB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_8.Converter = new ShortToNormalPaintData7SegConverter();
-                    BindingOperations.SetBinding(BlackB, Rcp7SegItemControl.ValueProperty, bind37_8);
+                    Binding blackBValueBinding = new Binding("BlackB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    blackBValueBinding.Converter = new ShortToNormalPaintData7SegConverter();
+                    BindingOperations.SetBinding(BlackB, Rcp7SegItemControl.ValueProperty, blackBValueBinding);
 
                     // BlackB / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_21 = new MultiBinding
+                    MultiBinding blackBEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_21.Bindings, "BlackB");
-                    BindingOperations.SetBinding(BlackB, Rcp7SegItemControl.EnableProperty, Mbind37_21);
+                    AddBindingCollection(blackBEnableBinding.Bindings, "BlackB");
+                    BindingOperations.SetBinding(BlackB, Rcp7SegItemControl.EnableProperty, blackBEnableBinding);
 
                     // BlackB / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_22 = new MultiBinding
+                    MultiBinding udBlackBlueEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_22.Bindings, "BlackB");
-                    BindingOperations.SetBinding(udBlackBlue, RcpUpDownItemControl.EnableProperty, Mbind37_22);
+                    AddBindingCollection(udBlackBlueEnableBinding.Bindings, "BlackB");
+                    BindingOperations.SetBinding(udBlackBlue, RcpUpDownItemControl.EnableProperty, udBlackBlueEnableBinding);
                     #endregion
                     #region sldBlackBlue
                     // BlackB(BLACK:B)
-                    Binding bind37_9 = new Binding("BlackB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_9.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldBlackBlue, Slider.ValueProperty, bind37_9);
+                    Binding sldBlackBlueValueBinding = new Binding("BlackB") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldBlackBlueValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldBlackBlue, Slider.ValueProperty, sldBlackBlueValueBinding);
 
                     // BlackB / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_23 = new MultiBinding
+                    MultiBinding sldBlackBlueIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_23.Bindings, "BlackB");
-                    BindingOperations.SetBinding(sldBlackBlue, IsEnabledProperty, Mbind37_23);
+                    AddBindingCollection(sldBlackBlueIsEnabledBinding.Bindings, "BlackB");
+                    BindingOperations.SetBinding(sldBlackBlue, IsEnabledProperty, sldBlackBlueIsEnabledBinding);
 
-                    MultiBinding Mbind37_24 = new MultiBinding
+                    MultiBinding imgBlackBlueTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_SHORT },
                     };
-                    AddBindingCollection(Mbind37_24.Bindings, "BlackB");
-                    BindingOperations.SetBinding(imgBlackBlueTick, Image.SourceProperty, Mbind37_24);
+                    AddBindingCollection(imgBlackBlueTickSourceBinding.Bindings, "BlackB");
+                    BindingOperations.SetBinding(imgBlackBlueTick, Image.SourceProperty, imgBlackBlueTickSourceBinding);
                     #endregion
                     #endregion
                     #region [MASTER WHITE GAIN]
                     // MasterWhiteGain(MASTER WHITE GAIN)
-                    Binding bind37_10 = new Binding("GainMasterDb") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_10.Converter = new ShortToMasterWhiteGainPaintData7SegConverter();
-                    BindingOperations.SetBinding(MasterWhiteGain, Rcp7SegItemControl.ValueProperty, bind37_10);
+                    Binding masterWhiteGainValueBinding = new Binding("GainMasterDb") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    masterWhiteGainValueBinding.Converter = new ShortToMasterWhiteGainPaintData7SegConverter();
+                    BindingOperations.SetBinding(MasterWhiteGain, Rcp7SegItemControl.ValueProperty, masterWhiteGainValueBinding);
 
                     // GainMasterDb / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_25 = new MultiBinding
+                    MultiBinding masterWhiteGainEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_25.Bindings, "GainMasterDb");
-                    BindingOperations.SetBinding(MasterWhiteGain, Rcp7SegItemControl.EnableProperty, Mbind37_25);
+                    AddBindingCollection(masterWhiteGainEnableBinding.Bindings, "GainMasterDb");
+                    BindingOperations.SetBinding(MasterWhiteGain, Rcp7SegItemControl.EnableProperty, masterWhiteGainEnableBinding);
 
                     // GainMasterDb / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_26 = new MultiBinding
+                    MultiBinding udMasterWhiteGainEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_26.Bindings, "GainMasterDb");
-                    BindingOperations.SetBinding(udMasterWhiteGain, RcpUpDownItemControl.EnableProperty, Mbind37_26);
+                    AddBindingCollection(udMasterWhiteGainEnableBinding.Bindings, "GainMasterDb");
+                    BindingOperations.SetBinding(udMasterWhiteGain, RcpUpDownItemControl.EnableProperty, udMasterWhiteGainEnableBinding);
 
                     // sldMasterWhiteGain(スライダー)
-                    Binding bind37_11 = new Binding("GainMasterDb") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_11.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldMasterWhiteGain, Slider.ValueProperty, bind37_11);
+                    Binding sldMasterWhiteGainValueBinding = new Binding("GainMasterDb") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldMasterWhiteGainValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldMasterWhiteGain, Slider.ValueProperty, sldMasterWhiteGainValueBinding);
 
                     // GainMasterDb / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_27 = new MultiBinding
+                    MultiBinding sldMasterWhiteGainIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_27.Bindings, "GainMasterDb");
-                    BindingOperations.SetBinding(sldMasterWhiteGain, IsEnabledProperty, Mbind37_27);
+                    AddBindingCollection(sldMasterWhiteGainIsEnabledBinding.Bindings, "GainMasterDb");
+                    BindingOperations.SetBinding(sldMasterWhiteGain, IsEnabledProperty, sldMasterWhiteGainIsEnabledBinding);
 
-                    MultiBinding Mbind37_28 = new MultiBinding
+                    MultiBinding imgMasterWhiteGainTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG },
                     };
-                    AddBindingCollection(Mbind37_28.Bindings, "GainMasterDb");
-                    BindingOperations.SetBinding(imgMasterWhiteGainTick, Image.SourceProperty, Mbind37_28);
+                    AddBindingCollection(imgMasterWhiteGainTickSourceBinding.Bindings, "GainMasterDb");
+                    BindingOperations.SetBinding(imgMasterWhiteGainTick, Image.SourceProperty, imgMasterWhiteGainTickSourceBinding);
 
-                    MultiBinding Mbind37_29 = new MultiBinding
+                    MultiBinding lblMasterWhiteGainNameIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_29.Bindings, "GainMasterDb");
-                    BindingOperations.SetBinding(lblMasterWhiteGainName, IsEnabledProperty, Mbind37_29);
+                    AddBindingCollection(lblMasterWhiteGainNameIsEnabledBinding.Bindings, "GainMasterDb");
+                    BindingOperations.SetBinding(lblMasterWhiteGainName, IsEnabledProperty, lblMasterWhiteGainNameIsEnabledBinding);
                     #endregion
                     #region [MASTER BLACK]
                     // MasterBlack(MASTER BLACK)
                     // 10bit表示部のバインドタイプを正規化タイプに変更
-                    Binding bind37_12 = new Binding("BlackMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_12.Converter = new ShortToNormalPaintData7SegConverter();
-                    BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.ValueProperty, bind37_12);
+                    Binding masterBlackValueBinding = new Binding("BlackMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    masterBlackValueBinding.Converter = new ShortToNormalPaintData7SegConverter();
+                    BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.ValueProperty, masterBlackValueBinding);
                     // BlackMaster / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_30 = new MultiBinding
+                    MultiBinding masterBlackEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_30.Bindings, "BlackMaster");
+                    AddBindingCollection(masterBlackEnableBinding.Bindings, "BlackMaster");
                     // MASTER BLACK and every iris-related check pass PanelEnableMode.PARALLEL_OK (24), where most other
                     // checks pass nothing or 1. Every target in the group must keep the same value
                     // so that they enable together.
-                    Mbind37_30.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.EnableProperty, Mbind37_30);
+                    masterBlackEnableBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(MasterBlack, Rcp7SegItemControl.EnableProperty, masterBlackEnableBinding);
 
                     // BlackMaster / Enable がtrueの場合のみ有効
-                    MultiBinding Mbind37_31 = new MultiBinding
+                    MultiBinding udMasterBlackEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_31.Bindings, "BlackMaster");
-                    Mbind37_31.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(udMasterBlack, RcpUpDownItemControl.EnableProperty, Mbind37_31);
+                    AddBindingCollection(udMasterBlackEnableBinding.Bindings, "BlackMaster");
+                    udMasterBlackEnableBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(udMasterBlack, RcpUpDownItemControl.EnableProperty, udMasterBlackEnableBinding);
 
                     // sldMasterBlack(スライダー)
-                    Binding bind37_13 = new Binding("BlackMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_13.Converter = new CnaShortValueToSliderValueConverter();
-                    BindingOperations.SetBinding(sldMasterBlack, Slider.ValueProperty, bind37_13);
+                    Binding sldMasterBlackValueBinding = new Binding("BlackMaster") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldMasterBlackValueBinding.Converter = new CnaShortValueToSliderValueConverter();
+                    BindingOperations.SetBinding(sldMasterBlack, Slider.ValueProperty, sldMasterBlackValueBinding);
 
                     // BlackMaster / Enable がtrueの場合のみActiveにする
-                    MultiBinding Mbind37_32 = new MultiBinding
+                    MultiBinding sldMasterBlackIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_32.Bindings, "BlackMaster");
-                    Mbind37_32.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(sldMasterBlack, IsEnabledProperty, Mbind37_32);
+                    AddBindingCollection(sldMasterBlackIsEnabledBinding.Bindings, "BlackMaster");
+                    sldMasterBlackIsEnabledBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(sldMasterBlack, IsEnabledProperty, sldMasterBlackIsEnabledBinding);
 
-                    MultiBinding Mbind37_33 = new MultiBinding
+                    MultiBinding imgMasterBlackTickSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte)PanelEnableMode.PARALLEL_OK },
                     };
-                    AddBindingCollection(Mbind37_33.Bindings, "BlackMaster");
-                    BindingOperations.SetBinding(imgMasterBlackTick, Image.SourceProperty, Mbind37_33);
+                    AddBindingCollection(imgMasterBlackTickSourceBinding.Bindings, "BlackMaster");
+                    BindingOperations.SetBinding(imgMasterBlackTick, Image.SourceProperty, imgMasterBlackTickSourceBinding);
 
-                    MultiBinding Mbind37_34 = new MultiBinding
+                    MultiBinding lblMasterBlackNameIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_34.Bindings, "BlackMaster");
-                    Mbind37_34.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(lblMasterBlackName, IsEnabledProperty, Mbind37_34);
+                    AddBindingCollection(lblMasterBlackNameIsEnabledBinding.Bindings, "BlackMaster");
+                    lblMasterBlackNameIsEnabledBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(lblMasterBlackName, IsEnabledProperty, lblMasterBlackNameIsEnabledBinding);
                     #endregion
                     #region [ND]
 
                     // ND(ND)
-                    Binding bind37_14 = new Binding("FilterND") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_14.Converter = new CnaByteValueToNdFilterConverter();
-                    BindingOperations.SetBinding(ND, Rcp7SegItemControl.ValueProperty, bind37_14);
+                    Binding nDValueBinding = new Binding("FilterND") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    nDValueBinding.Converter = new CnaByteValueToNdFilterConverter();
+                    BindingOperations.SetBinding(ND, Rcp7SegItemControl.ValueProperty, nDValueBinding);
 
                     // FilterND / NdEnable
-                    MultiBinding Mbind37_35 = new MultiBinding
+                    MultiBinding nDEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_35.Bindings, "FilterND");
-                    BindingOperations.SetBinding(ND, Rcp7SegItemControl.EnableProperty, Mbind37_35);
+                    AddBindingCollection(nDEnableBinding.Bindings, "FilterND");
+                    BindingOperations.SetBinding(ND, Rcp7SegItemControl.EnableProperty, nDEnableBinding);
 
                     // FilterND / NdEnable
-                    MultiBinding Mbind37_36 = new MultiBinding
+                    MultiBinding lblNdNameIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_36.Bindings, "FilterND");
-                    BindingOperations.SetBinding(lblNdName, IsEnabledProperty, Mbind37_36);
+                    AddBindingCollection(lblNdNameIsEnabledBinding.Bindings, "FilterND");
+                    BindingOperations.SetBinding(lblNdName, IsEnabledProperty, lblNdNameIsEnabledBinding);
                     #endregion
                     #region [CC]
                     // CC(CC)
-                    Binding bind37_15 = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_15.Converter = new CnaByteValueToCcFilterConverter();
-                    BindingOperations.SetBinding(CC, Rcp7SegItemControl.ValueProperty, bind37_15);
+                    Binding cCValueBinding = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    cCValueBinding.Converter = new CnaByteValueToCcFilterConverter();
+                    BindingOperations.SetBinding(CC, Rcp7SegItemControl.ValueProperty, cCValueBinding);
 
                     // FilterCC / CcEnable
-                    MultiBinding Mbind37_37 = new MultiBinding
+                    MultiBinding cCEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_37.Bindings, "FilterCC");
-                    BindingOperations.SetBinding(CC, Rcp7SegItemControl.EnableProperty, Mbind37_37);
+                    AddBindingCollection(cCEnableBinding.Bindings, "FilterCC");
+                    BindingOperations.SetBinding(CC, Rcp7SegItemControl.EnableProperty, cCEnableBinding);
 
                     // FilterCC / CcEnable
-                    MultiBinding Mbind37_38 = new MultiBinding
+                    MultiBinding lblCcNameIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_38.Bindings, "FilterCC");
-                    BindingOperations.SetBinding(lblCcName, IsEnabledProperty, Mbind37_38);
+                    AddBindingCollection(lblCcNameIsEnabledBinding.Bindings, "FilterCC");
+                    BindingOperations.SetBinding(lblCcName, IsEnabledProperty, lblCcNameIsEnabledBinding);
 
                     // FilterCC / IsEnabled
-                    MultiBinding Mbind37_39 = new MultiBinding
+                    MultiBinding btnCcUpIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_39.Bindings, "FilterCC");
-                    BindingOperations.SetBinding(btnCcUp, IsEnabledProperty, Mbind37_39);
+                    AddBindingCollection(btnCcUpIsEnabledBinding.Bindings, "FilterCC");
+                    BindingOperations.SetBinding(btnCcUp, IsEnabledProperty, btnCcUpIsEnabledBinding);
 
                     // FilterCC / Visibility
-                    Binding bind37_16 = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding btnCcUpVisibilityBinding = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // Each CC up/down button gets both an IsEnabled check and a FilterCC-driven
                     // Visibility. A hidden button stays hidden even if its enable check passes.
-                    bind37_16.Converter = new CCFilterToUpDownButtonVisibilityConverter();
-                    BindingOperations.SetBinding(btnCcUp, VisibilityProperty, bind37_16);
+                    btnCcUpVisibilityBinding.Converter = new CCFilterToUpDownButtonVisibilityConverter();
+                    BindingOperations.SetBinding(btnCcUp, VisibilityProperty, btnCcUpVisibilityBinding);
 
                     // FilterCC / IsEnabled
-                    MultiBinding Mbind37_40 = new MultiBinding
+                    MultiBinding btnCcDownIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_40.Bindings, "FilterCC");
-                    BindingOperations.SetBinding(btnCcDown, IsEnabledProperty, Mbind37_40);
+                    AddBindingCollection(btnCcDownIsEnabledBinding.Bindings, "FilterCC");
+                    BindingOperations.SetBinding(btnCcDown, IsEnabledProperty, btnCcDownIsEnabledBinding);
 
                     // FilterCC / Visibility
-                    Binding bind37_17 = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_17.Converter = new CCFilterToUpDownButtonVisibilityConverter();
-                    BindingOperations.SetBinding(btnCcDown, VisibilityProperty, bind37_17);
+                    Binding btnCcDownVisibilityBinding = new Binding("FilterCC") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnCcDownVisibilityBinding.Converter = new CCFilterToUpDownButtonVisibilityConverter();
+                    BindingOperations.SetBinding(btnCcDown, VisibilityProperty, btnCcDownVisibilityBinding);
                     #endregion
                     #region [5600k]
                     // Filter5600KOn(5600K)
-                    Binding bind37_18 = new Binding("Filter5600KOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_18.Converter = new CnaBoolValueToButtonStatusConverter();
-                    BindingOperations.SetBinding(btn5600k, RcpCustomImageButton.StatusProperty, bind37_18);
+                    Binding btn5600kStatusBinding = new Binding("Filter5600KOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btn5600kStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
+                    BindingOperations.SetBinding(btn5600k, RcpCustomImageButton.StatusProperty, btn5600kStatusBinding);
 
                     // Filter5600KOn
-                    MultiBinding Mbind37_41 = new MultiBinding
+                    MultiBinding btn5600kIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_41.Bindings, "Filter5600KOn");
-                    BindingOperations.SetBinding(btn5600k, IsEnabledProperty, Mbind37_41);
+                    AddBindingCollection(btn5600kIsEnabledBinding.Bindings, "Filter5600KOn");
+                    BindingOperations.SetBinding(btn5600k, IsEnabledProperty, btn5600kIsEnabledBinding);
 
                     // Filter5600KOn
-                    MultiBinding Mbind37_42 = new MultiBinding
+                    MultiBinding lbl5600kIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_42.Bindings, "Filter5600KOn");
-                    BindingOperations.SetBinding(lbl5600k, IsEnabledProperty, Mbind37_42);
+                    AddBindingCollection(lbl5600kIsEnabledBinding.Bindings, "Filter5600KOn");
+                    BindingOperations.SetBinding(lbl5600k, IsEnabledProperty, lbl5600kIsEnabledBinding);
                     #endregion
                     #region [AUTO IRIS]
                     // AutoIrisOn(AUTO IRIS)
-                    Binding bind37_19 = new Binding("AutoIrisOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_19.Converter = new CnaBoolValueToButtonStatusConverter();
-                    BindingOperations.SetBinding(btnAutoIris, RcpCustomImageButton.StatusProperty, bind37_19);
+                    Binding btnAutoIrisStatusBinding = new Binding("AutoIrisOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    btnAutoIrisStatusBinding.Converter = new CnaBoolValueToButtonStatusConverter();
+                    BindingOperations.SetBinding(btnAutoIris, RcpCustomImageButton.StatusProperty, btnAutoIrisStatusBinding);
 
                     // AutoIrisOn
-                    MultiBinding Mbind37_43 = new MultiBinding
+                    MultiBinding btnAutoIrisIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_43.Bindings, "AutoIrisOn");
-                    Mbind37_43.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(btnAutoIris, IsEnabledProperty, Mbind37_43);
+                    AddBindingCollection(btnAutoIrisIsEnabledBinding.Bindings, "AutoIrisOn");
+                    btnAutoIrisIsEnabledBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(btnAutoIris, IsEnabledProperty, btnAutoIrisIsEnabledBinding);
 
                     // AutoIrisOn
-                    MultiBinding Mbind37_44 = new MultiBinding
+                    MultiBinding lblAutoIrisIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_44.Bindings, "AutoIrisOn");
-                    Mbind37_44.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(lblAutoIris, IsEnabledProperty, Mbind37_44);
+                    AddBindingCollection(lblAutoIrisIsEnabledBinding.Bindings, "AutoIrisOn");
+                    lblAutoIrisIsEnabledBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(lblAutoIris, IsEnabledProperty, lblAutoIrisIsEnabledBinding);
 
                     // Iris
-                    MultiBinding Mbind37_45 = new MultiBinding
+                    MultiBinding udIrisEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_45.Bindings, "Iris");
-                    Mbind37_45.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(udIris, RcpUpDownItemControl.EnableProperty, Mbind37_45);
+                    AddBindingCollection(udIrisEnableBinding.Bindings, "Iris");
+                    udIrisEnableBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(udIris, RcpUpDownItemControl.EnableProperty, udIrisEnableBinding);
 
                     // udIris(表示)
-                    Binding bind37_20 = new Binding("AutoIrisOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding udIrisVisibilityBinding = new Binding("AutoIrisOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // Visibility of the iris up/down control follows AutoIrisOn through its own
                     // converter, separately from its Enable check on Iris.
-                    bind37_20.Converter = new AutoIrisModeVisibleConverter();
-                    BindingOperations.SetBinding(udIris, VisibilityProperty, bind37_20);
+                    udIrisVisibilityBinding.Converter = new AutoIrisModeVisibleConverter();
+                    BindingOperations.SetBinding(udIris, VisibilityProperty, udIrisVisibilityBinding);
 
                     // Extender(表示)
-                    MultiBinding bind37_21 = new MultiBinding
+                    MultiBinding imgExtSourceBinding = new MultiBinding
                     {
                         Bindings =
                             {
@@ -1380,42 +1380,42 @@ namespace Telririx.RcpControls.ControlPanel
                         Converter = new LExtOrDExtToExtIndicatorMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    BindingOperations.SetBinding(imgExt, Image.SourceProperty, bind37_21);
+                    BindingOperations.SetBinding(imgExt, Image.SourceProperty, imgExtSourceBinding);
 
                     // Close(表示)
-                    Binding bind37_22 = new Binding("ModeCloseOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    Binding imgCloseSourceBinding = new Binding("ModeCloseOn") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
                     // The close lamp reads ModeCloseOn, which is the same value that drives the
                     // CLOSE button status.
-                    bind37_22.Converter = new CnaBoolValueToCloseIndicatorConverter();
-                    BindingOperations.SetBinding(imgClose, Image.SourceProperty, bind37_22);
+                    imgCloseSourceBinding.Converter = new CnaBoolValueToCloseIndicatorConverter();
+                    BindingOperations.SetBinding(imgClose, Image.SourceProperty, imgCloseSourceBinding);
 
                     // Iris(AUTO IRIS)
-                    Binding bind37_23 = new Binding("Iris") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_23.Converter = new ShortToIrisFPaintData7SegConverter();
-                    BindingOperations.SetBinding(Iris, Rcp7SegItemControl.ValueProperty, bind37_23);
+                    Binding irisValueBinding = new Binding("Iris") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    irisValueBinding.Converter = new ShortToIrisFPaintData7SegConverter();
+                    BindingOperations.SetBinding(Iris, Rcp7SegItemControl.ValueProperty, irisValueBinding);
 
                     // Iris
-                    MultiBinding Mbind37_46 = new MultiBinding
+                    MultiBinding irisEnableBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_46.Bindings, "Iris");
-                    Mbind37_46.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(Iris, Rcp7SegItemControl.EnableProperty, Mbind37_46);
+                    AddBindingCollection(irisEnableBinding.Bindings, "Iris");
+                    irisEnableBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(Iris, Rcp7SegItemControl.EnableProperty, irisEnableBinding);
 
                     // sldIris(スライダー)
-                    Binding bind37_24 = new Binding("Iris") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
-                    bind37_24.Converter = new CnaShortValueToSliderValueConverter();
+                    Binding sldIrisValueBinding = new Binding("Iris") { Source = app.Cna.CnaValueArray[m_panelcameraNo], Mode = BindingMode.OneWay };
+                    sldIrisValueBinding.Converter = new CnaShortValueToSliderValueConverter();
                     // Only the iris slider passes a converter parameter to
                     // CnaShortValueToSliderValueConverter. The other sliders call that converter
                     // without one.
-                    bind37_24.ConverterParameter = 0x4000;
-                    BindingOperations.SetBinding(sldIris, Slider.ValueProperty, bind37_24);
+                    sldIrisValueBinding.ConverterParameter = 0x4000;
+                    BindingOperations.SetBinding(sldIris, Slider.ValueProperty, sldIrisValueBinding);
 
                     // Connect/ReserveIrisMbActive/Iris/AutoIrisOn
-                    MultiBinding Mbind37_47 = new MultiBinding
+                    MultiBinding sldIrisIsEnabledBinding = new MultiBinding
                     {
                         Bindings =
                             {
@@ -1428,27 +1428,27 @@ namespace Telririx.RcpControls.ControlPanel
                         Mode = BindingMode.OneWay,
                         ConverterParameter = false
                     };
-                    BindingOperations.SetBinding(sldIris, IsEnabledProperty, Mbind37_47);
+                    BindingOperations.SetBinding(sldIris, IsEnabledProperty, sldIrisIsEnabledBinding);
 
-                    MultiBinding Mbind37_48 = new MultiBinding
+                    MultiBinding sldIrisSourceBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new SliderTickEnableMultiValueConverter(),
                         Mode = BindingMode.OneWay,
                         ConverterParameter = new object[] { SliderTickEnableMultiValueConverter.TickType.TICK_LONG, (byte)PanelEnableMode.PARALLEL_OK },
                     };
-                    AddBindingCollection(Mbind37_48.Bindings, "Iris");
-                    BindingOperations.SetBinding(sldIris, Image.SourceProperty, Mbind37_48);
+                    AddBindingCollection(sldIrisSourceBinding.Bindings, "Iris");
+                    BindingOperations.SetBinding(sldIris, Image.SourceProperty, sldIrisSourceBinding);
 
-                    MultiBinding Mbind37_49 = new MultiBinding
+                    MultiBinding lblIrisNameIsEnabledBinding = new MultiBinding
                     {
                         Bindings = { },
                         Converter = new EnableMultiValueConverter(),
                         Mode = BindingMode.OneWay
                     };
-                    AddBindingCollection(Mbind37_49.Bindings, "Iris");
-                    Mbind37_49.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
-                    BindingOperations.SetBinding(lblIrisName, IsEnabledProperty, Mbind37_49);
+                    AddBindingCollection(lblIrisNameIsEnabledBinding.Bindings, "Iris");
+                    lblIrisNameIsEnabledBinding.ConverterParameter = (byte)PanelEnableMode.PARALLEL_OK;
+                    BindingOperations.SetBinding(lblIrisName, IsEnabledProperty, lblIrisNameIsEnabledBinding);
                     #endregion
                     #region BindDetail
 
