@@ -210,9 +210,9 @@ namespace Telririx.RcpControls.Items
             short vel2 = 0;
             // Clamps to the short range for ChangeRel; without it a large Step would wrap to a
             // negative value and move the wrong way.
-            if (vel > 32767)
+            if (vel > short.MaxValue)
             {
-                vel2 = 32767;
+                vel2 = short.MaxValue;
             }
             else
             {
@@ -245,9 +245,9 @@ namespace Telririx.RcpControls.Items
             short vel2 = 0;
             // Clamps to the lowest short; -32768 is allowed, so the down side can reach one more
             // than the up side.
-            if (vel < -32768)
+            if (vel < short.MinValue)
             {
-                vel2 = -32768;
+                vel2 = short.MinValue;
             }
             else
             {

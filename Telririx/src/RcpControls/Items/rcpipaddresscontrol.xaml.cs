@@ -108,9 +108,9 @@ namespace Telririx.RcpControls.Items
                     textBoxAddress2.Foreground = Brushes.Black;
                     textBoxAddress3.Foreground = Brushes.Black;
                     textBoxAddress4.Foreground = Brushes.Black;
-                    label1.Foreground = Brushes.Black;
-                    label2.Foreground = Brushes.Black;
-                    label3.Foreground = Brushes.Black;
+                    labelDot1.Foreground = Brushes.Black;
+                    labelDot2.Foreground = Brushes.Black;
+                    labelDot3.Foreground = Brushes.Black;
                 }
                 else
                 {
@@ -120,9 +120,9 @@ namespace Telririx.RcpControls.Items
                     textBoxAddress2.Foreground = Brushes.White;
                     textBoxAddress3.Foreground = Brushes.White;
                     textBoxAddress4.Foreground = Brushes.White;
-                    label1.Foreground = Brushes.White;
-                    label2.Foreground = Brushes.White;
-                    label3.Foreground = Brushes.White;
+                    labelDot1.Foreground = Brushes.White;
+                    labelDot2.Foreground = Brushes.White;
+                    labelDot3.Foreground = Brushes.White;
                 
                 }
             }
@@ -172,9 +172,9 @@ namespace Telririx.RcpControls.Items
                 textBoxAddress2.IsEnabled   = true;
                 textBoxAddress3.IsEnabled   = true;
                 textBoxAddress4.IsEnabled   = true;
-                label1.Foreground = Brushes.White;
-                label2.Foreground = Brushes.White;
-                label3.Foreground = Brushes.White;
+                labelDot1.Foreground = Brushes.White;
+                labelDot2.Foreground = Brushes.White;
+                labelDot3.Foreground = Brushes.White;
             }
             else
             {
@@ -190,9 +190,9 @@ namespace Telririx.RcpControls.Items
                 textBoxAddress2.IsEnabled = false ;
                 textBoxAddress3.IsEnabled = false ;
                 textBoxAddress4.IsEnabled = false ;
-                label1.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
-                label2.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
-                label3.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
+                labelDot1.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
+                labelDot2.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
+                labelDot3.Foreground = new SolidColorBrush(Color.FromRgb(142, 142, 142));
 
             }
         }
