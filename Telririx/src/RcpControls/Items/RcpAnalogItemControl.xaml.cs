@@ -731,6 +731,8 @@ namespace Telririx.RcpControls.Items
             // The timer stops before the event is raised, so a slow handler cannot cause ticks to
             // overlap.
             timer.Stop();	//イベントハンドラ呼出しでタイマーイベントが重ならないようにする
+            if (Mouse.LeftButton != MouseButtonState.Pressed)
+                return;
             int cnt = (int)timer.Tag;
             double accele = 1;
             if (this.IsAccele)
@@ -759,6 +761,8 @@ namespace Telririx.RcpControls.Items
         {
             DispatcherTimer timer = sender as DispatcherTimer;
             timer.Stop();	//イベントハンドラ呼出しでタイマーイベントが重ならないようにする
+            if (Mouse.LeftButton != MouseButtonState.Pressed)
+                return;
             int cnt = (int)timer.Tag;
             double accele = 1;
             if (this.IsAccele)
