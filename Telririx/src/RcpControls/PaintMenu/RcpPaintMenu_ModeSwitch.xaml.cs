@@ -275,10 +275,9 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_valid == true))
                     {
-                        // The third argument is true whenever the current power status is anything
-                        // other than CAMPW_OFF. For example, CAMPW_OFF gives false, and any other
-                        // status gives true.
-                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CAMPW_OFF), true);
+                        // Sends the opposite of the current power state: on when the camera is
+                        // CAMPW_OFF, off for any other status.
+                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value == CameraPowerStatus.CAMPW_OFF), true);
                     }
                 }
                 else
@@ -301,7 +300,7 @@ namespace Telririx.RcpControls.PaintMenu
                     // RCP Checks
                     if ((m_panelcameraNo >= 0) && (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_valid == true))
                     {
-                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value != CameraPowerStatus.CAMPW_OFF), true);
+                        app.Cna.SendModeCampwOnCom(true, CommandModifier.CM_ABS, (app.Cna.CnaValueArray[m_panelcameraNo].CameraPower.m_value == CameraPowerStatus.CAMPW_OFF), true);
                     }
                 }
                 else
